@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class Popup_OK : MonoBehaviour
+{
+    public GameObject g_Window;
+
+    void OnClick()
+    {
+        SetPopupEvent();
+    }
+
+    /// <summary>
+    /// Acts on the index the last ShowPopup stored. Only 1 does anything, so other popups stay open
+    /// on OK.
+    /// </summary>
+    private void SetPopupEvent()
+    {
+        int messageIndex = PopupManager.m_iMessageIndex;
+        switch (messageIndex)
+        {
+            case 1:
+                {
+                    HidePopup();                                  
+                    Application.Quit();
+                    break;
+                }
+        }
+
+
+    }
+
+    private void HidePopup()
+    {
+        g_Window.SetActive(false);
+    }
+}
