@@ -236,6 +236,24 @@ public class BossManager : MonoBehaviour
 
         e_bossState = E_BossState.CLEAR;
 
+        // Clearing the top boss opens the next one; the artifact tab opens at ARTIFACT_OPEN_LIMIT.
+        if (iCurrentBossIndex == BossUIManager.BOSS_CLEAR_STEP + 1)
+        {
+            BossUIManager.BOSS_CLEAR_STEP = iCurrentBossIndex;
+            if (iCurrentBossIndex < 40)
+                UIManager._uiManager._newBossPopup.ShowNewBossPopup(iCurrentBossIndex);
+            if (iCurrentBossIndex == Global.ARTIFACT_OPEN_LIMIT)
+            {
+                UIManager._uiManager.g_ArtifactLock.SetActive(false);
+                UIManager._uiManager._ContentsOpenToast.InitToast(2);
+            }
+        }
+
+        // The rewards the boss list row shows: demon eyes 0..max, evolution stones floor..max.
+        _gameManager.SetDemonEye(Random.Range(0, UIBossList.GetMaxDemonEye(iCurrentBossIndex) + 1));
+        _gameManager.SetEvolSt(Random.Range(iCurrentBossIndex, UIBossList.GetMaxEvolST(iCurrentBossIndex) + 1));
+        MissionManager.BOSS_KILL_CNT++;
+
         StopCoroutine(hitAnimaition());
 
         //Time Slow

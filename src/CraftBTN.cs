@@ -19,8 +19,7 @@ public class CraftBTN : MonoBehaviour {
 
 	private void OnClick()
 	{
-
-
+		SetCraft();
 	}
 
 	private void SetCraft()

@@ -24,7 +24,7 @@ public class Cs_Localization_UITEXT : MonoBehaviour {
 	/// error. If value01 is null, string concatenation treats it as empty, so "Lv"+null+". Mine
 	/// Upgrade" comes out as "Lv. Mine Upgrade".
 	/// </summary>
-	public static string GetGameText (int m_iTextIndex, string value01, string value02, string value03)
+	public static string GetGameText (int m_iTextIndex, string value01 = "", string value02 = "", string value03 = "")
 	{
 		// The language is refreshed before the comparison below, on every call. The branch
 		// therefore follows the latest setting and does not depend on whatever was cached when the

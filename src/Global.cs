@@ -148,6 +148,8 @@ public class Global : MonoBehaviour
                 OreManager.SetOre(l + 1, 0);
                 CraftManager.SetCraftState(l + 1, 0);
             }
+            OptionDetailBTN.CAMERA_ZOOMIN_STATE = 1;
+            OptionDetailBTN.CAMERA_ROTATE_STATE = 2;
         }
         UIItemManager.ITEM_BUG_GUARD = 0;
     }

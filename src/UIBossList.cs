@@ -36,7 +36,7 @@ public class UIBossList : MonoBehaviour
     /// Adds 1 per band of four floors. Example: floor 5 gives 5 + 2 = 7 and floor 40 gives 50, plus
     /// artifact 14. Floors above 40 keep 1.
     /// </summary>
-    private int GetMaxEvolST(int __bossIndex)
+    public static int GetMaxEvolST(int __bossIndex)
     {
         int _EvoltST = 1;
         if (__bossIndex <= 4)
@@ -84,7 +84,7 @@ public class UIBossList : MonoBehaviour
 
         return _EvoltST;
     }
-    private int GetMaxDemonEye(int __bossIndex)
+    public static int GetMaxDemonEye(int __bossIndex)
     {
         int _EvoltST = 1;
         _EvoltST = __bossIndex;

@@ -192,7 +192,7 @@ public class Worker : MonoBehaviour
 
 	void WorkerMove()
 	{
-		if (_gameManager._gameType == Game.GameType.GAME)
+		if (_gameManager._gameType == Game.GameType.MINE)
 		{
 			if (iWorkerStep == 0)
 			{

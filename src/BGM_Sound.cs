@@ -1,0 +1,80 @@
+using UnityEngine;
+
+/// <summary>
+/// Music channel, a singleton in GlobalToast's style: loops the named clip on its own AudioSource.
+/// Switched off it stops; switched on it resumes the last clip asked for.
+/// </summary>
+public class BGM_Sound : MonoBehaviour
+{
+    private static BGM_Sound _instance;
+
+    private AudioSource m_AudioSource;
+    private bool m_bSoundOn = true;
+
+    void Awake()
+    {
+        if (_instance == null)
+        {
+            _instance = this;
+            DontDestroyOnLoad(gameObject);
+        }
+        else if (_instance != this)
+        {
+            Debug.LogWarning("A singleton already exists! Destroying new one.");
+            Destroy(this);
+        }
+    }
+
+    public static BGM_Sound Instance
+    {
+        get
+        {
+            if (_instance == null)
+            {
+                _instance = FindObjectOfType(typeof(BGM_Sound)) as BGM_Sound;
+                if (_instance == null)
+                {
+                    Debug.Log("BGM_Sound Instance Create");
+                    _instance = new GameObject("BGM_Sound").AddComponent<BGM_Sound>();
+                }
+            }
+            return _instance;
+        }
+    }
+
+    private AudioSource Source
+    {
+        get
+        {
+            if (m_AudioSource == null)
+            {
+                m_AudioSource = gameObject.AddComponent<AudioSource>();
+                m_AudioSource.loop = true;
+            }
+            return m_AudioSource;
+        }
+    }
+
+    public void SOUNDBGM_ON()
+    {
+        m_bSoundOn = true;
+        if (Source.clip != null && !Source.isPlaying)
+            Source.Play();
+    }
+
+    public void SOUNDBGM_OFF()
+    {
+        m_bSoundOn = false;
+        Source.Stop();
+    }
+
+    /// <summary>
+    /// _name is the music file's name; the clip is a blank placeholder of that name.
+    /// </summary>
+    public void SOUNDPLAY_BGM(string _name)
+    {
+        Source.clip = AudioClip.Create(_name, 1, 1, 44100, false);
+        if (m_bSoundOn)
+            Source.Play();
+    }
+}
