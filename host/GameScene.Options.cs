@@ -4,34 +4,6 @@ namespace Host
 {
 	public static partial class Scenes
 	{
-		static void BuildPopups(Transform popups, Game game, UIManager ui, UIMineManager uiMine)
-		{
-			GameObject exit = Window("g_ExitPopup", popups);
-			ui.g_ExitPopup = exit;
-			ButtonManager("Button_Exit", exit.transform, 99, game, exit);
-
-			UINewOrePopup newOre = Window("g_GetNewOrePopup", popups).AddComponent<UINewOrePopup>();
-			newOre._uiMineManager = uiMine;
-			ui._newOrePopup = newOre;
-			ui.g_GetNewOrePopup = newOre.gameObject;
-			ui._newBossPopup = Window("g_GetNewBossPopup", popups).AddComponent<UINewBossPopup>();
-			ui.g_GetNewBossPopup = ui._newBossPopup.gameObject;
-			ui._newArtifactPopup = Window("UINewArtifactPopup", popups).AddComponent<UINewArtifactPopup>();
-			ui._ContentsOpenToast = Add<ContentsOpenToast>("ContentsOpenToast", popups, false);
-
-			GameObject reward = Window("g_DefaultItemPopup", popups);
-			game.g_DefaultItemPopup = reward;
-			ui.g_TreasureBoxItemPopup = reward;
-			game.lbl_DefaultRewardTitle = Label("lbl_DefaultRewardTitle", reward.transform);
-			game.sprite_DefaultRewardIcon = Add<UISprite>("sprite_DefaultRewardIcon", reward.transform);
-			game.sprite_DefaultRewardIcon_Ore = Add<UISprite>("sprite_DefaultRewardIcon_Ore", reward.transform);
-			game.lbl_DefaultRewardValue = Label("lbl_DefaultRewardValue", reward.transform);
-			game.lbl_DefaultRewardDetail = Label("lbl_DefaultRewardDetail", reward.transform);
-
-			ui.g_VipReward = Obj("g_VipReward", popups, false);
-			Button<WindowDestroy>("Button_Close", ui.g_VipReward.transform).g_Window = ui.g_VipReward;
-		}
-
 		// The options window (sound, contact, coupon, achievements, leaderboard, camera choices, language).
 		static void BuildOptions(Transform popups, Game game, UIManager ui)
 		{
