@@ -78,6 +78,12 @@ namespace Host
 			UISprite sprite = go.GetComponent<UISprite>();
 			if (label != null) text += " \"" + label.text.Replace("\n", "\\n") + "\"";
 			else if (sprite != null) text += " sprite=" + sprite.spriteName + " fill=" + sprite.fillAmount.ToString("0.###", CultureInfo.InvariantCulture);
+			UIWidget widget = label != null ? label : sprite;
+			if (widget != null && !widget.color.Equals(Color.white))
+			{
+				Color c = widget.color;
+				text += string.Format(CultureInfo.InvariantCulture, " color={0:0.##},{1:0.##},{2:0.##},{3:0.##}", c.r, c.g, c.b, c.a);
+			}
 			return text;
 		}
 

@@ -67,6 +67,9 @@ namespace Host
 			sprite.sprite_legRight = Many<UISprite>("sprite_legRight", 1, prefab.transform);
 			sprite.sprite_sword = Many<UISprite>("sprite_sword", 1, prefab.transform);
 			sprite.sprite_pickaxe = Many<UISprite>("sprite_pickaxe", 1, prefab.transform);
+			// The look the editor gave each prefab: its evolution (index - 1), the first pickaxe and sword.
+			worker.SetWorkerSkin(index - 1, 0);
+			worker.SetWorkerWeaponSkin(0);
 			worker.g_NoticeSpeedUp = Notice("g_NoticeSpeedUp", 0, worker);
 			worker.g_NoticeSpeedDown = Notice("g_NoticeSpeedDown", 1, worker);
 			return prefab;

@@ -30,6 +30,21 @@ namespace Host
 
 			ui.g_VipReward = Obj("g_VipReward", popups, false);
 			Button<WindowDestroy>("Button_Close", ui.g_VipReward.transform).g_Window = ui.g_VipReward;
+
+			// The windows WindowHide knows by name: closing one also hides its backdrop (g_EtcObj). Nothing
+			// in the game opens them.
+			BackedWindow("UIMission", "Button_Close", popups);
+			BackedWindow("UIInventory", "Button_exitINVEN", popups);
+			BackedWindow("GiftPopup", "Button_Close", popups);
+		}
+
+		static void BackedWindow(string name, string closeName, Transform popups)
+		{
+			GameObject back = Obj(name + "_Back", popups, false);
+			GameObject window = Obj(name, popups, false);
+			WindowHide close = Button<WindowHide>(closeName, window.transform);
+			close.g_Window = window;
+			close.g_EtcObj = back;
 		}
 	}
 }

@@ -4,43 +4,10 @@ using UnityEngine;
 /// Music channel, a singleton in GlobalToast's style: loops the named clip on its own AudioSource.
 /// Switched off it stops; switched on it resumes the last clip asked for.
 /// </summary>
-public class BGM_Sound : MonoBehaviour
+public class BGM_Sound : Singleton<BGM_Sound>
 {
-    private static BGM_Sound _instance;
-
     private AudioSource m_AudioSource;
     private bool m_bSoundOn = true;
-
-    void Awake()
-    {
-        if (_instance == null)
-        {
-            _instance = this;
-            DontDestroyOnLoad(gameObject);
-        }
-        else if (_instance != this)
-        {
-            Debug.LogWarning("A singleton already exists! Destroying new one.");
-            Destroy(this);
-        }
-    }
-
-    public static BGM_Sound Instance
-    {
-        get
-        {
-            if (_instance == null)
-            {
-                _instance = FindObjectOfType(typeof(BGM_Sound)) as BGM_Sound;
-                if (_instance == null)
-                {
-                    Debug.Log("BGM_Sound Instance Create");
-                    _instance = new GameObject("BGM_Sound").AddComponent<BGM_Sound>();
-                }
-            }
-            return _instance;
-        }
-    }
 
     private AudioSource Source
     {

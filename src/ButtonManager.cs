@@ -172,6 +172,7 @@ public class ButtonManager : MonoBehaviour {
 			UIMineManager.LOADAGE_LEVEL = UIMineManager.m_iLoadAgeLevel;
 			_game._missionManager.SetMission03(UIMineManager.m_iLoadAgeLevel);
 			_uiMineManager.InitMineList();
+			_game._mineManager.UpdateMineGauge();
 			break;
 		case (int)E_ButtonKind.UI_MINE_CAVE_UPGRADE:
 			// Floor level is capped at 4. The check runs before the array lookup at level + 1,

@@ -294,13 +294,12 @@ public class Game : MonoBehaviour
         // Schedules the next box first so the chain continues even when the cap below stops this
         // spawn. The gap is 200 to 499 seconds minus artifact 1's value.
         base.Invoke("SetTreasureBox", UnityEngine.Random.Range(200, 500) - UIArtifactManager.m_fArtifactAbilityValue[1]);
-        // The counter goes up even when no box spawns, so once it reaches 2 no further boxes
-        // appear here.
-        TreasureBox.m_iBoxMaxCount++;
+        // The counter holds the boxes on the floor, so no box is dropped while two lie there.
         if (TreasureBox.m_iBoxMaxCount >= 2)
         {
             return;
         }
+        TreasureBox.m_iBoxMaxCount++;
         GameObject gameObject = UnityEngine.Object.Instantiate(this.g_TreasureBox) as GameObject;
         gameObject.transform.parent = this._mineManager.g_Floor_Mine.transform;
         gameObject.transform.localScale = Vector3.one;
@@ -323,6 +322,11 @@ public class Game : MonoBehaviour
         component.DestroyTime = duration;
         if (duration > 0f)
         {
+            // The older timed worker goes, so the countdown that ends removes its own worker.
+            if (this.g_TreasureBoxWorker != null)
+            {
+                UnityEngine.Object.Destroy(this.g_TreasureBoxWorker);
+            }
             this.g_TreasureBoxWorker = gameObject;
         }
     }

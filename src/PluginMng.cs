@@ -6,10 +6,8 @@ using UnityEngine.Purchasing;
 /// Store and rewarded-video singleton in GlobalToast's style. S_Product_Name is in
 /// SystemPopupConfirm's order: crystals 1..6, packages 01, 02, 11, 12, 13, no-ads.
 /// </summary>
-public class PluginMng : MonoBehaviour, IStoreListener
+public class PluginMng : Singleton<PluginMng>, IStoreListener
 {
-    private static PluginMng _instance;
-
     private static IStoreController m_StoreController;
 
     public static string[] S_Product_Name = new string[12]
@@ -20,37 +18,6 @@ public class PluginMng : MonoBehaviour, IStoreListener
 
     /// <summary> 3 = boss entry (BossRemainTimeResetBTN): a watched video clears the cooldown. </summary>
     public static int m_iRewardVideoType = 0;
-
-    void Awake()
-    {
-        if (_instance == null)
-        {
-            _instance = this;
-            DontDestroyOnLoad(gameObject);
-        }
-        else if (_instance != this)
-        {
-            Debug.LogWarning("A singleton already exists! Destroying new one.");
-            Destroy(this);
-        }
-    }
-
-    public static PluginMng Instance
-    {
-        get
-        {
-            if (_instance == null)
-            {
-                _instance = FindObjectOfType(typeof(PluginMng)) as PluginMng;
-                if (_instance == null)
-                {
-                    Debug.Log("PluginMng Instance Create");
-                    _instance = new GameObject("PluginMng").AddComponent<PluginMng>();
-                }
-            }
-            return _instance;
-        }
-    }
 
     public void InitializePurchasing()
     {

@@ -1,47 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// One effect channel, the code shared by Sound_Effect ... Sound_Effect_Five: a singleton in
-/// GlobalToast's style that plays named clips on its own AudioSource while switched on, so the
-/// five channels can overlap.
+/// One effect channel, the code shared by Sound_Effect ... Sound_Effect_Five: a singleton that
+/// plays named clips on its own AudioSource while switched on, so the five channels can overlap.
 /// </summary>
-public class SoundEffectPlayer<T> : MonoBehaviour where T : SoundEffectPlayer<T>
+public class SoundEffectPlayer<T> : Singleton<T> where T : SoundEffectPlayer<T>
 {
-    private static T _instance;
-
     private AudioSource m_AudioSource;
     private bool m_bSoundOn = true;
-
-    protected void Awake()
-    {
-        if (_instance == null)
-        {
-            _instance = (T)this;
-            DontDestroyOnLoad(gameObject);
-        }
-        else if (_instance != this)
-        {
-            Debug.LogWarning("A singleton already exists! Destroying new one.");
-            Destroy(this);
-        }
-    }
-
-    public static T Instance
-    {
-        get
-        {
-            if (_instance == null)
-            {
-                _instance = FindObjectOfType(typeof(T)) as T;
-                if (_instance == null)
-                {
-                    Debug.Log(typeof(T).Name + " Instance Create");
-                    _instance = new GameObject(typeof(T).Name).AddComponent<T>();
-                }
-            }
-            return _instance;
-        }
-    }
 
     public void SOUNDEFFECT_ON()
     {

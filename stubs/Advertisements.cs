@@ -22,7 +22,7 @@ namespace UnityEngine.Advertisements
 
         public static void Initialize(string gameId)
         {
-            Console.WriteLine("[UnityAds] initialized (" + gameId + ")");
+            Engine.Output.WriteLine("[UnityAds] initialized (" + gameId + ")");
         }
 
         public static bool IsReady(string placementId)
@@ -32,7 +32,7 @@ namespace UnityEngine.Advertisements
 
         public static void Show(string placementId, ShowOptions options)
         {
-            Console.WriteLine("[UnityAds] video shown (" + placementId + "), watched to the end");
+            Engine.Output.WriteLine("[UnityAds] video shown (" + placementId + "), watched to the end");
             if (options != null && options.resultCallback != null)
                 options.resultCallback(ShowResult.Finished);
         }

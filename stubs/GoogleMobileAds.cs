@@ -1,6 +1,6 @@
 // Stands in for the Google Mobile Ads (AdMob) SDK: an interstitial loads at once and printing is
 // all its showing does.
-using System;
+using UnityEngine;
 
 namespace GoogleMobileAds.Api
 {
@@ -37,7 +37,7 @@ namespace GoogleMobileAds.Api
 
         public void Show()
         {
-            Console.WriteLine("[AdMob] interstitial shown (" + adUnitId + ")");
+            Engine.Output.WriteLine("[AdMob] interstitial shown (" + adUnitId + ")");
             loaded = false;
         }
     }

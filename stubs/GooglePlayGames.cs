@@ -1,5 +1,5 @@
 // Stands in for the Google Play Games plugin: activation only prints.
-using System;
+using UnityEngine;
 
 namespace GooglePlayGames
 {
@@ -9,7 +9,7 @@ namespace GooglePlayGames
 
         public static PlayGamesPlatform Activate()
         {
-            Console.WriteLine("[PlayGames] platform activated");
+            Engine.Output.WriteLine("[PlayGames] platform activated");
             return new PlayGamesPlatform();
         }
     }

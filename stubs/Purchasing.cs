@@ -1,7 +1,6 @@
 // Stands in for Unity IAP (UnityEngine.Purchasing) and the app store behind it: it initialises
 // with the products it is given and declines every purchase as unpaid; only a test's own call to
 // UnityPurchasing.PayNextPurchaseForTest() makes the next purchase pay.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine.Purchasing
@@ -78,7 +77,7 @@ namespace UnityEngine.Purchasing
 
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
         {
-            Console.WriteLine("[Store] initialised with " + builder.products.Count + " products");
+            Engine.Output.WriteLine("[Store] initialised with " + builder.products.Count + " products");
             listener.OnInitialized(new StoreController(listener, builder.products), new ExtensionProvider());
         }
 
@@ -100,18 +99,18 @@ namespace UnityEngine.Purchasing
                 Product product = products.Find(p => p.definition.id == productId);
                 if (product == null)
                 {
-                    Console.WriteLine("[Store] " + productId + ": no such product");
+                    Engine.Output.WriteLine("[Store] " + productId + ": no such product");
                     listener.OnPurchaseFailed(new Product { definition = new ProductDefinition { id = productId } }, PurchaseFailureReason.ProductUnavailable);
                 }
                 else if (payNext)
                 {
                     payNext = false;
-                    Console.WriteLine("[Store] " + productId + ": paid (test)");
+                    Engine.Output.WriteLine("[Store] " + productId + ": paid (test)");
                     listener.ProcessPurchase(new PurchaseEventArgs { purchasedProduct = product });
                 }
                 else
                 {
-                    Console.WriteLine("[Store] " + productId + ": declined, unpaid");
+                    Engine.Output.WriteLine("[Store] " + productId + ": declined, unpaid");
                     listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
                 }
             }

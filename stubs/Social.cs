@@ -10,7 +10,7 @@ namespace UnityEngine
 
         public static void ShowAchievementsUI()
         {
-            Console.WriteLine("[Social] achievements screen requested");
+            Engine.Output.WriteLine("[Social] achievements screen requested");
         }
     }
 
@@ -24,7 +24,7 @@ namespace UnityEngine
         {
             authenticated = true;
             userName = "LocalPlayer";
-            Console.WriteLine("[Social] signed in as " + userName);
+            Engine.Output.WriteLine("[Social] signed in as " + userName);
             callback(true);
         }
     }

@@ -1,5 +1,6 @@
 // Stand-in for NGUI's Localization: the languages come from the header row of the game's localization file
-// (Resources/Localization.csv); the player's choice is kept in PlayerPrefs under "Language", as NGUI does.
+// (Resources/Localization.csv); the player's choice is kept in PlayerPrefs under "Language", as NGUI does;
+// before any choice the language is the device's.
 using System;
 using System.IO;
 using UnityEngine;
@@ -24,7 +25,13 @@ public static class Localization
 
 	public static string language
 	{
-		get { return PlayerPrefs.GetString("Language", knownLanguages == null ? string.Empty : knownLanguages[0]); }
+		get
+		{
+			// No choice yet: the device's language when the file knows it, else the file's first language.
+			string device = Application.systemLanguage.ToString();
+			string first = knownLanguages == null ? string.Empty : Array.IndexOf(knownLanguages, device) >= 0 ? device : knownLanguages[0];
+			return PlayerPrefs.GetString("Language", first);
+		}
 		set
 		{
 			if (knownLanguages != null && Array.IndexOf(knownLanguages, value) >= 0) PlayerPrefs.SetString("Language", value);

@@ -12,12 +12,12 @@ namespace UnityEngine
 		static Dictionary<string, object> s_Values = new Dictionary<string, object>();
 		static string s_Path;
 
-		/// <summary>Host's call: keep the prefs in this file.</summary>
+		/// <summary>Host's call: keep the prefs in this file, and read them from it when it exists.</summary>
 		public static void UseFile(string path)
 		{
 			s_Path = path;
-			s_Values.Clear();
 			if (!File.Exists(path)) return;
+			s_Values.Clear();
 			foreach (string line in File.ReadAllLines(path))
 			{
 				string[] p = line.Split('\t');

@@ -65,7 +65,7 @@ namespace Mine.Tests
 		/// <summary>Quits (the prefs are saved to a file) and starts the program again on the same prefs.</summary>
 		protected void Restart()
 		{
-			m_PrefsFile ??= Path.GetTempFileName();
+			m_PrefsFile ??= Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
 			PlayerPrefs.UseFile(m_PrefsFile);
 			Run("quit");
 			Assert.True(Engine.ErrorCount == 0, Log.ToString());
