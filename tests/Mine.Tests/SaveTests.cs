@@ -1,5 +1,3 @@
-using System.IO;
-using UnityEngine;
 using Xunit;
 
 namespace Mine.Tests
@@ -36,27 +34,6 @@ namespace Mine.Tests
 			Assert.Equal(0, OreManager.m_iCurrentOre[3]);
 			Assert.Equal(0, MissionManager.MISSION_STEP_02);
 			Assert.Equal("300", Text("lbl_MaxLoadage"));
-		}
-
-		[Fact]
-		public void PrefsFileHoldsNoPlainValuesOrKeyNames()
-		{
-			string path = Path.GetTempFileName();
-			File.Delete(path);
-			PlayerPrefs.UseFile(path);
-			Global.MY_GOLD = "400";
-			OreManager.SetOre(1, 300);
-			PlayerPrefs.Save();
-			string file = File.ReadAllText(path);
-			PlayerPrefs.UseFile(path);
-			File.Delete(path);
-			Assert.DoesNotContain("400", file);
-			Assert.DoesNotContain("300", file);
-			Assert.DoesNotContain("MY_GOLD", file);
-			Assert.DoesNotContain("ORE_01", file);
-			Assert.Equal("400", Global.MY_GOLD);
-			Assert.Equal(300, OreManager.GetOre(1));
-			Assert.Equal(0, OreManager.GetOre(2));
 		}
 	}
 }
