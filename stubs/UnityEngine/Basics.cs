@@ -27,7 +27,6 @@ namespace UnityEngine
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 		public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { return a + (b - a) * t; }
-		public override string ToString() { return "(" + x.ToString("0.0") + ", " + y.ToString("0.0") + ", " + z.ToString("0.0") + ")"; }
 	}
 
 	public struct Color
@@ -38,7 +37,6 @@ namespace UnityEngine
 		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 
 		public static Color white { get { return new Color(1, 1, 1, 1); } }
-		public override string ToString() { return "RGBA(" + r.ToString("0.00") + ", " + g.ToString("0.00") + ", " + b.ToString("0.00") + ", " + a.ToString("0.00") + ")"; }
 	}
 
 	public static class Mathf
@@ -59,16 +57,12 @@ namespace UnityEngine
 	{
 		public static float timeScale = 1f;
 		public static float deltaTime;
-		public static float unscaledDeltaTime;
 		public static int frameCount;
 		internal static double s_dTime;
 		internal static double s_dRealTime;
 
-		public static float time { get { return (float)s_dTime; } }
-
 		internal static void Advance(float dt)
 		{
-			unscaledDeltaTime = dt;
 			deltaTime = dt * timeScale;
 			s_dTime += deltaTime;
 			s_dRealTime += dt;

@@ -27,8 +27,6 @@ namespace UnityEngine
 		public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 		public override string ToString() { return name; }
 
-		public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
-
 		public static Object Instantiate(Object original)
 		{
 			if (original is GameObject go) return Engine.Clone(go);
@@ -45,7 +43,6 @@ namespace UnityEngine
 		}
 
 		public static Object FindObjectOfType(Type type) { return Engine.FindObjectOfType(type); }
-		public static T FindObjectOfType<T>() where T : Object { return (T)Engine.FindObjectOfType(typeof(T)); }
 	}
 
 	public sealed class GameObject : Object
@@ -55,8 +52,6 @@ namespace UnityEngine
 		[NonSerialized] internal bool m_bAsset;
 		[NonSerialized] internal bool m_bDontDestroy;
 		readonly Transform m_Transform;
-
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject(string name)
 		{
@@ -155,8 +150,6 @@ namespace UnityEngine
 
 		public Transform parent { get { return m_Parent; } set { SetParent(value); } }
 		public Transform root { get { return m_Parent == null ? this : m_Parent.root; } }
-		public int childCount { get { return m_Children.Count; } }
-		public Transform GetChild(int index) { return m_Children[index]; }
 
 		public void SetParent(Transform p)
 		{

@@ -23,19 +23,15 @@ namespace UnityEngine
 				string[] p = line.Split('\t');
 				if (p.Length != 3) continue;
 				string key = Unescape(p[1]), v = Unescape(p[2]);
-				s_Values[key] = p[0] == "i" ? int.Parse(v, CultureInfo.InvariantCulture)
-					: p[0] == "f" ? float.Parse(v, CultureInfo.InvariantCulture) : (object)v;
+				s_Values[key] = p[0] == "i" ? int.Parse(v, CultureInfo.InvariantCulture) : (object)v;
 			}
 		}
 
 		public static int GetInt(string key, int defaultValue = 0) { return s_Values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
-		public static float GetFloat(string key, float defaultValue = 0f) { return s_Values.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
 		public static string GetString(string key, string defaultValue = "") { return s_Values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
 		public static void SetInt(string key, int value) { s_Values[key] = value; }
-		public static void SetFloat(string key, float value) { s_Values[key] = value; }
 		public static void SetString(string key, string value) { s_Values[key] = value; }
 		public static bool HasKey(string key) { return s_Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { s_Values.Remove(key); }
 
 		public static void Save()
 		{
@@ -43,9 +39,8 @@ namespace UnityEngine
 			StringBuilder sb = new StringBuilder();
 			foreach (KeyValuePair<string, object> kv in s_Values)
 			{
-				string kind = kv.Value is int ? "i" : kv.Value is float ? "f" : "s";
-				string v = kv.Value is float f ? f.ToString("R", CultureInfo.InvariantCulture) : System.Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
-				sb.Append(kind).Append('\t').Append(Escape(kv.Key)).Append('\t').Append(Escape(v)).Append('\n');
+				string v = System.Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
+				sb.Append(kv.Value is int ? "i" : "s").Append('\t').Append(Escape(kv.Key)).Append('\t').Append(Escape(v)).Append('\n');
 			}
 			File.WriteAllText(s_Path, sb.ToString());
 		}

@@ -29,7 +29,7 @@ namespace Mine.Tests
 			Assert.Equal(new[] { "2", "3", "4", "5" }, new[] { Text("BuffTime1"), Text("BuffTime2"), Text("BuffTime3"), Text("BuffTime4") });
 			Run("click Tab_Miner");
 			Run("click Button_Hire");
-			Worker worker = Object.FindObjectOfType<Worker>();
+			Worker worker = (Worker)Object.FindObjectOfType(typeof(Worker));
 			float during = Pace(worker);
 			Run("wait 60");
 			Assert.Equal("1", Text("BuffTime1"));
