@@ -212,11 +212,9 @@ namespace UnityEngine
 			catch (Exception e) { LogException(e); more = false; }
 			if (!more) c.m_bDone = true;
 			if (c.m_bDone) return;
-			object y = c.m_Routine.Current;
-			c.m_WaitFor = y as Coroutine;
+			// null waits a frame, WaitForSeconds at least a frame and the seconds of game time.
 			c.m_iResumeFrame = Time.frameCount + 1;
-			c.m_dResumeTime = y is WaitForSeconds w ? Time.s_dTime + w.m_Seconds : -1;
-			if (y is IEnumerator nested) c.m_WaitFor = StartCoroutine(c.m_Owner, nested, null);
+			c.m_dResumeTime = c.m_Routine.Current is WaitForSeconds w ? Time.s_dTime + w.m_Seconds : -1;
 		}
 
 		static void RunCoroutines()
@@ -224,7 +222,7 @@ namespace UnityEngine
 			foreach (Coroutine c in s_Coroutines.ToArray())
 			{
 				if (c.m_bDone) continue;
-				if (c.m_WaitFor != null ? !c.m_WaitFor.m_bDone : Time.frameCount < c.m_iResumeFrame || Time.s_dTime < c.m_dResumeTime - 1e-6) continue;
+				if (Time.frameCount < c.m_iResumeFrame || Time.s_dTime < c.m_dResumeTime - 1e-6) continue;
 				Step(c);
 			}
 			s_Coroutines.RemoveAll(c => c.m_bDone);
@@ -460,16 +458,10 @@ namespace UnityEngine
 			if (v is Array arr)
 			{
 				Type et = arr.GetType().GetElementType();
-				if (et.IsValueType || et == typeof(string) || arr.Rank > 1) return arr.Clone();
+				if (et.IsValueType || et == typeof(string)) return arr.Clone();
 				Array na = Array.CreateInstance(et, arr.Length);
 				for (int i = 0; i < arr.Length; i++) na.SetValue(MapValue(arr.GetValue(i), map), i);
 				return na;
-			}
-			if (v is IList list && v.GetType().IsGenericType)
-			{
-				IList nl = (IList)Activator.CreateInstance(v.GetType());
-				foreach (object o in list) nl.Add(MapValue(o, map));
-				return nl;
 			}
 			return v;
 		}

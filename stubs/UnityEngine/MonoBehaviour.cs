@@ -14,9 +14,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return StartCoroutine(routine, null); }
 
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-
-		public Coroutine StartCoroutine(string methodName, object value)
+		public Coroutine StartCoroutine(string methodName)
 		{
 			MethodInfo m = Engine.FindMethod(GetType(), methodName);
 			if (m == null)
@@ -24,8 +22,7 @@ namespace UnityEngine
 				Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
 				return null;
 			}
-			object[] args = m.GetParameters().Length == 0 ? null : new object[] { value };
-			return StartCoroutine((IEnumerator)m.Invoke(this, args), methodName);
+			return StartCoroutine((IEnumerator)m.Invoke(this, null), methodName);
 		}
 
 		Coroutine StartCoroutine(IEnumerator routine, string name)
@@ -41,8 +38,6 @@ namespace UnityEngine
 		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, c => c.m_Name == methodName); }
 
 		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, c => c.m_Routine == routine); }
-
-		public void StopAllCoroutines() { Engine.StopCoroutines(this, c => true); }
 
 		public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
 	}
@@ -66,6 +61,5 @@ namespace UnityEngine
 		internal bool m_bDone;
 		internal int m_iResumeFrame;
 		internal double m_dResumeTime = -1;
-		internal Coroutine m_WaitFor;
 	}
 }
