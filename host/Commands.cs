@@ -84,6 +84,12 @@ namespace Host
 				Color c = widget.color;
 				text += string.Format(CultureInfo.InvariantCulture, " color={0:0.##},{1:0.##},{2:0.##},{3:0.##}", c.r, c.g, c.b, c.a);
 			}
+			AudioSource source = go.GetComponent<AudioSource>();
+			if (source != null)
+			{
+				text += (source.isPlaying ? " playing" : " stopped") + (source.clip == null ? "" : " \"" + source.clip.name + "\"") + ", played " + source.played.Count;
+				if (source.played.Count > 0) text += " (last \"" + source.played[source.played.Count - 1] + "\")";
+			}
 			return text;
 		}
 

@@ -20,8 +20,10 @@ namespace Host
 			game.sprite_BuffIcon = Many<UISprite>("BuffIcon", 4, gameObject.transform);
 			game.lbl_BuffTime = Many<UILabel>("BuffTime", 4, gameObject.transform);
 
+			Transform popups = Obj("Popups", root).transform;
+			GameObject[] panels = Objs("UIBottom", 6, root, true);
 			MineManager mine = Add<MineManager>("MineManager", root);
-			UIMineManager uiMine = Add<UIMineManager>("UIMineManager", root);
+			UIMineManager uiMine = panels[0].AddComponent<UIMineManager>();
 			WorkerManager workers = Add<WorkerManager>("WorkerManager", root);
 			BossManager boss = Add<BossManager>("BossManager", root);
 			UIManager ui = Add<UIManager>("UIManager", root);
@@ -54,8 +56,6 @@ namespace Host
 			game._poolWorkerText = Pool("_poolWorkerText", game.g_BossContainer.transform, 5, true);
 			Add<StartDirection>("StartDirection", game.g_BossContainer.transform)._bossManager = boss;
 
-			Transform popups = Obj("Popups", root).transform;
-			GameObject[] panels = Objs("UIBottom", 6, root, true);
 			ui.g_UIBottomMain = panels;
 			ui.g_UIBottomButtonDis = Objs("TabOn", 6, root, false);
 			BuildTabs(root, ui, game, panels);

@@ -30,17 +30,21 @@ namespace Host
 			toast.oGlobalToast = Obj("Toast", global.transform, false);
 			toast.lbl_Msg = Add<UILabel>("lbl_Msg", toast.oGlobalToast.transform);
 			toast.sprite_BG = toast.oGlobalToast.AddComponent<UISprite>();
-
-			PopupManager popupManager = global.AddComponent<PopupManager>();
-			popupManager.g_UiPopup = Obj("Popup", global.transform, false);
-			popupManager.lbl_Text = Add<UILabel>("lbl_Text", popupManager.g_UiPopup.transform);
-			Button<Popup_OK>("Button_OK", popupManager.g_UiPopup.transform).g_Window = popupManager.g_UiPopup;
-			Button<WindowHide>("Button_Cancel", popupManager.g_UiPopup.transform).g_Window = popupManager.g_UiPopup;
+			// The toast pops in, holds two seconds and fades out from the background's own alpha.
+			toast._tweenScale = toast.oGlobalToast.AddComponent<TweenScale>();
+			toast._tweenScale.from = new Vector3(0.8f, 0.8f, 1f);
+			toast._tweenScale.duration = 0.2f;
+			toast._tweenAlpha = toast.oGlobalToast.AddComponent<TweenAlpha>();
+			toast._tweenAlpha.from = 0.85f;
+			toast._tweenAlpha.to = 0f;
+			toast._tweenAlpha.delay = 2f;
+			toast._tweenAlpha.duration = 1f;
 
 			IntroManager intro = Add<IntroManager>("IntroManager", null);
 			intro.g_Global = global;
 			intro.g_GameStartButton = Button<GameSceneGO>("Button_GameStart", intro.transform, false).gameObject;
 			intro.g_GameExitPopup = Obj("g_GameExitPopup", intro.transform, false);
+			intro.lbl_LoadData = Add<UILabel>("lbl_LoadData", intro.transform, false);
 			ButtonManager exit = Button<ButtonManager>("Button_Exit", intro.g_GameExitPopup.transform);
 			exit.Index = 99;
 			exit.g_Window = intro.g_GameExitPopup;

@@ -21,8 +21,7 @@ namespace Mine.Tests
 			StartGame();
 			OpenOptions();
 			Assert.True(Shown("g_BGM_ON") && Shown("g_SFX_ON"));
-			Assert.True(Music.isPlaying);
-			Assert.Equal("Ave Marimba", Music.clip.name);
+			Assert.Equal("BGM_Sound [active] playing \"Ave Marimba\", played 1 (last \"Ave Marimba\")", Run("show BGM_Sound"));
 			Run("click Button_BGM");
 			Run("click Button_SFX");
 			Assert.Equal(1, Global.BGM_CHK);

@@ -46,6 +46,8 @@ namespace Mine.Tests
 			Run("click Tab_Artifact");
 			Assert.Equal(Cs_Localization_UITEXT.GetGameText(245), Text("Toast/lbl_Msg"));
 			Assert.Equal("010000", Panels());
+			Run("wait 10");
+			Assert.Equal(0f, ToastColor().a);
 
 			Run("click Button_Hire");
 			Assert.Equal("", Run("click Tab_Boss"));
@@ -130,17 +132,16 @@ namespace Mine.Tests
 		}
 
 		[Fact]
-		public void BackKeyOnTheIntroTogglesItsExitPopupAndTheGlobalPopupsOkQuits()
+		public void BackKeyOnTheIntroTogglesItsExitPopupWhoseExitQuits()
 		{
 			Run("wait 4");
 			Run("key escape");
 			Assert.True(Shown("g_GameExitPopup"));
-			Assert.Equal("게임을 종료하시겠습니까?", Text("Popup/lbl_Text"));
 			Run("key escape");
 			Assert.False(Shown("g_GameExitPopup"));
 			Assert.False(Engine.Quitting);
-			Run("click Popup/Button_OK");
-			Assert.False(Shown("Popup"));
+			Run("key escape");
+			Run("click g_GameExitPopup/Button_Exit");
 			Assert.True(Engine.Quitting);
 		}
 

@@ -42,6 +42,8 @@ namespace Mine.Tests
 			Assert.Equal("+1", Text("WorkerList02/lbl_weaponUpgrade"));
 			Assert.Equal("6", Text("WorkerList02/lbl_Damage"));
 			Assert.Equal("+0", Text("WorkerList01/lbl_weaponUpgrade"));
+			Run("click Tab_Cave");
+			Assert.Equal("x 0", Text("OreList01/lbl_OreCount"));
 		}
 
 		[Fact]
