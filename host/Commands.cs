@@ -94,13 +94,14 @@ namespace Host
 		}
 
 		// A tap as NGUI hands it on: to an active object whose collider, if any, is on; a lock drawn over
-		// the object takes the tap while it shows.
+		// the object, or a full-screen cover that the object is not drawn above, takes the tap while it shows.
 		static string Tap(string name, string message)
 		{
 			GameObject go = Find(name);
 			if (go == null) return "no object '" + name + "'";
 			if (!go.activeInHierarchy) return PathOf(go) + " is not active";
-			if (Scenes.Covers.TryGetValue(go, out GameObject cover) && cover.activeInHierarchy)
+			GameObject cover = CoverOver(go);
+			if (cover != null)
 			{
 				go = cover;
 				name = PathOf(cover) + " lies over it: ";
@@ -110,6 +111,20 @@ namespace Host
 			if (collider != null && !collider.enabled) return PathOf(go) + " does not take taps now (collider off)";
 			go.SendMessage(message);
 			return name.Length > 0 ? name + "tapped" : string.Empty;
+		}
+
+		static GameObject CoverOver(GameObject go)
+		{
+			if (Scenes.Covers.TryGetValue(go, out GameObject cover) && cover.activeInHierarchy) return cover;
+			foreach (KeyValuePair<GameObject, GameObject[]> screen in Scenes.ScreenCovers)
+				if (screen.Key.activeInHierarchy && !System.Array.Exists(screen.Value, above => Under(go.transform, above.transform))) return screen.Key;
+			return null;
+		}
+
+		static bool Under(Transform t, Transform above)
+		{
+			for (; t != null; t = t.parent) if (t == above) return true;
+			return false;
 		}
 
 		static string Pick(string name, string item)

@@ -31,6 +31,12 @@ namespace Host
 			boss.g_UIBossClear = Obj("g_UIBossClear", popups, false);
 			UIButton back = Button<UIButton>("Button_Return", boss.g_UIBossClear.transform);
 			EventDelegate.Add(back.onClick, boss.BossClearReturn);
+			boss.g_UIBossFail = Obj("g_UIBossFail", popups, false);
+
+			// The touch collector a fight shows over the screens; only the boss floor and the fight's end windows lie above it.
+			ui.g_TouchCollect = Obj("g_TouchCollect", ui.transform, false);
+			ui.g_TouchCollect.AddComponent<Collider>();
+			ScreenCovers[ui.g_TouchCollect] = new[] { game.g_BossContainer, boss.g_UIBossClear, boss.g_UIBossFail };
 		}
 
 		static BossRemainTimeResetBTN EnterButton(string name, GameObject popup, int type, Game game)

@@ -9,6 +9,7 @@ namespace Host
 		static void BuildGame()
 		{
 			Covers.Clear();
+			ScreenCovers.Clear();
 			Transform root = Obj("UI Root", null).transform;
 
 			GameObject gameObject = Obj("GameManager", root);

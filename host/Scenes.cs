@@ -13,6 +13,9 @@ namespace Host
 		/// <summary>Locks drawn over a button: while the lock shows, a tap on the button lands on the lock.</summary>
 		public static Dictionary<GameObject, GameObject> Covers = new Dictionary<GameObject, GameObject>();
 
+		/// <summary>Full-screen covers: while one shows, it takes every tap but those on the objects drawn above it.</summary>
+		public static Dictionary<GameObject, GameObject[]> ScreenCovers = new Dictionary<GameObject, GameObject[]>();
+
 		public static void Register()
 		{
 			Engine.RegisterScene("Intro", BuildIntro);

@@ -321,8 +321,8 @@ public class BossManager : MonoBehaviour
     }
 
     /// <summary>
-    /// After a fail, the fail panel waits 1 s, the fade starts 1.5 s later, and a 15 s cooldown is
-    /// set before returning to the mine.
+    /// After a fail, the fail panel waits 1 s, the fade starts 1.5 s later, and a cooldown of 15 s
+    /// less the Boss master artifact's value is set before returning to the mine.
     /// </summary>
     IEnumerator _BossFail()
     {
@@ -341,7 +341,7 @@ public class BossManager : MonoBehaviour
 
         _tweenAlpha_BossContainer.ResetToBeginning();
 
-        BossUIManager.iBossFightRemainTime = 15f;
+        BossUIManager.iBossFightRemainTime = 15f - UIArtifactManager.m_fArtifactAbilityValue[13];
 
         BossClearReturn();
     }

@@ -43,6 +43,8 @@ namespace Mine.Tests
 			Run("click BossList01/Button_Fight");
 			Run("wait 8");
 			Assert.False(Shown("g_MineContainer"));
+			Assert.Equal("UI Root/UIManager/g_TouchCollect lies over it: tapped", Run("click Tab_Miner"));
+			Assert.False(Shown("UIBottom2"));
 			int hp = int.Parse(Text("lbl_BossHP"));
 			Assert.True(hp < 220, "no strike landed: " + hp);
 			Until("g_UIBossClear");
@@ -62,28 +64,29 @@ namespace Mine.Tests
 			Assert.True(Shown("g_MineContainer"));
 			Assert.False(Shown("g_BossContainer"));
 			Assert.Equal(Game.GameType.MINE, Find("GameManager").GetComponent<Game>()._gameType);
-			Run("click Tab_Boss");
+			Assert.Equal("", Run("click Tab_Boss"));
 			Assert.True(Shown("BossList02"));
 			Assert.Equal("Mushman", Text("BossList02/lbl_BossName"));
 			Assert.True(Shown("BossList01/g_ClearImage"));
 		}
 
 		[Fact]
-		public void ALostFightShowsTheFailPopupAndACooldownThatBlocksTheNextFight()
+		public void ALostFightShowsTheFailPopupAndACooldownShortenedByBossMasterThatBlocksTheNextFight()
 		{
 			Miners(0);
+			UIArtifactManager.SetArtifactLevel(13, 1);
 			StartGame();
 			Fight(1, "g_UIBossFail");
 			Assert.Equal(0, BossUIManager.BOSS_CLEAR_STEP);
 			Assert.Equal(0, MissionManager.BOSS_KILL_CNT);
 			Run("wait 1.6");
-			Assert.InRange(BossUIManager.iBossFightRemainTime, 14f, 15f);
+			Assert.InRange(BossUIManager.iBossFightRemainTime, 11f, 12f);
 			Run("wait 3");
 			Assert.True(Shown("g_MineContainer"));
 			Run("click Tab_Boss");
-			Assert.Equal("Remaining time 00:11", Text("lbl_FightRemainTime"));
+			Assert.Equal("Remaining time 00:08", Text("lbl_FightRemainTime"));
 			Run("wait 5");
-			Assert.Equal("Remaining time 00:06", Text("lbl_FightRemainTime"));
+			Assert.Equal("Remaining time 00:03", Text("lbl_FightRemainTime"));
 			Run("click BossList01/Button_Fight");
 			Assert.True(Shown("g_BossNoTimePopup"));
 			Assert.False(Shown("g_BossContainer"));
@@ -164,6 +167,8 @@ namespace Mine.Tests
 			Assert.False(Shown("g_ArtifactLock"));
 			Assert.Equal("Artifact Opened!", Text("ContentsOpenToast/lbl_TextDetail"));
 			Assert.True(Shown("ContentsOpenToast"));
+			Run("click Button_Return");
+			Run("wait 3");
 			Assert.Equal("", Run("click Tab_Artifact"));
 			Assert.True(Shown("Button_ArtifactBuy"));
 		}
