@@ -87,7 +87,9 @@ namespace Host
 			AudioSource source = go.GetComponent<AudioSource>();
 			if (source != null)
 			{
-				text += (source.isPlaying ? " playing" : " stopped") + (source.clip == null ? "" : " \"" + source.clip.name + "\"") + ", played " + source.played.Count;
+				text += source.isPlaying ? " playing" : " stopped";
+				if (source.clip != null) text += " \"" + source.clip.name + "\"";
+				text += ", played " + source.played.Count;
 				if (source.played.Count > 0) text += " (last \"" + source.played[source.played.Count - 1] + "\")";
 			}
 			return text;
