@@ -95,8 +95,8 @@ namespace Host
 			return text;
 		}
 
-		// A tap as NGUI hands it on: to an active object whose collider, if any, is on; a lock drawn over
-		// the object, or a full-screen cover that the object is not drawn above, takes the tap while it shows.
+		// A tap as NGUI hands it on: to an active object whose collider, if any, is on; a full-screen cover
+		// that the object is not drawn above, or else a lock drawn over the object, takes the tap while it shows.
 		static string Tap(string name, string message)
 		{
 			GameObject go = Find(name);
@@ -117,10 +117,9 @@ namespace Host
 
 		static GameObject CoverOver(GameObject go)
 		{
-			if (Scenes.Covers.TryGetValue(go, out GameObject cover) && cover.activeInHierarchy) return cover;
 			foreach (KeyValuePair<GameObject, GameObject[]> screen in Scenes.ScreenCovers)
 				if (screen.Key.activeInHierarchy && !System.Array.Exists(screen.Value, above => Under(go.transform, above.transform))) return screen.Key;
-			return null;
+			return Scenes.Covers.TryGetValue(go, out GameObject cover) && cover.activeInHierarchy ? cover : null;
 		}
 
 		static bool Under(Transform t, Transform above)

@@ -33,11 +33,11 @@ namespace Host
 			EventDelegate.Add(back.onClick, boss.BossClearReturn);
 			boss.g_UIBossFail = Obj("g_UIBossFail", popups, false);
 
-			// The touch collector a fight shows over the screens; only the boss floor and the fight's end
-			// windows lie above it.
+			// The touch collector a fight shows over the screens; only the boss floor and the Popups panel,
+			// the fight's end windows among it, lie above it.
 			ui.g_TouchCollect = Obj("g_TouchCollect", ui.transform, false);
 			ui.g_TouchCollect.AddComponent<Collider>();
-			ScreenCovers[ui.g_TouchCollect] = new[] { game.g_BossContainer, boss.g_UIBossClear, boss.g_UIBossFail };
+			ScreenCovers[ui.g_TouchCollect] = new[] { game.g_BossContainer, popups.gameObject };
 		}
 
 		static BossRemainTimeResetBTN EnterButton(string name, GameObject popup, int type, Game game)

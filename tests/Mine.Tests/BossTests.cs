@@ -58,7 +58,9 @@ namespace Mine.Tests
 			Assert.Equal(ItemManager.DEMONEYE_COUNT_01.ToString(), Text("lbl_MyDemonEye"));
 			Assert.Equal("0", Text("lbl_MyJewel"));
 
-			Run("key escape");
+			Assert.Equal("", Run("click g_GetNewBossPopup/Button_Close"));
+			Assert.False(Shown("g_GetNewBossPopup"));
+			Assert.True(Shown("g_UIBossClear"));
 			Run("click Button_Return");
 			Run("wait 3");
 			Assert.True(Shown("g_MineContainer"));
@@ -71,12 +73,15 @@ namespace Mine.Tests
 		}
 
 		[Fact]
-		public void ALostFightShowsTheFailPopupAndACooldownShortenedByBossMasterThatBlocksTheNextFight()
+		public void ALostFightShowsTheFailPopupAndACooldownShortenedByBossMasterThatBlocksTheNextFightWhoseQuitPopupQuits()
 		{
 			Miners(0);
 			UIArtifactManager.SetArtifactLevel(13, 1);
 			StartGame();
-			Fight(1, "g_UIBossFail");
+			Run("click Tab_Boss");
+			Run("click BossList01/Button_Fight");
+			Assert.Equal("UI Root/UIManager/g_TouchCollect lies over it: tapped", Run("click Tab_Artifact"));
+			Until("g_UIBossFail");
 			Assert.Equal(0, BossUIManager.BOSS_CLEAR_STEP);
 			Assert.Equal(0, MissionManager.BOSS_KILL_CNT);
 			Run("wait 1.6");
@@ -95,6 +100,9 @@ namespace Mine.Tests
 			Run("click BossList01/Button_Fight");
 			Assert.False(Shown("g_BossNoTimePopup"));
 			Assert.True(Shown("g_BossContainer"));
+			Run("key escape");
+			Run("click g_ExitPopup/Button_Exit");
+			Assert.True(Engine.Quitting);
 		}
 
 		[Fact]
