@@ -192,6 +192,7 @@ public class BossManager : MonoBehaviour
         {
             fCurrentBossHP = 0f;
 
+            sprite_BossHP.fillAmount = 0f;
             lbl_BossHP.text = Utility.SetComma((int)fCurrentBossHP);
 
             BossClear();

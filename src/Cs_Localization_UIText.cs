@@ -956,7 +956,7 @@ public class Cs_Localization_UITEXT : MonoBehaviour {
 				strTempStringValue = "Mineral Rich";
 				break;
 			case 30:
-				strTempStringValue = "Upgrade Maximum Load "+value01+"times";
+				strTempStringValue = "Upgrade Maximum Load "+value01+" times";
 				break;
 			case 31:
 				strTempStringValue = "Treasure Hunter";

@@ -68,10 +68,10 @@ public class Loading : MonoBehaviour
         // Clearing flag lets the dot animation loop run again for this call.
         flag = false;
         StopCoroutine("_ShowLoading");
-        StartCoroutine(_ShowLoading(duration));
+        StartCoroutine("_ShowLoading", duration);
 
         StopCoroutine("delayText");
-        StartCoroutine(delayText());
+        StartCoroutine("delayText");
     }
 
     IEnumerator _ShowLoading(float duration)

@@ -48,19 +48,19 @@ public class ObjectPool : MonoBehaviour
     public void ObjectMake_ITEM(Vector3 makePos, bool isLocal)
     {
         GameObject _Object = g_Object[iObjectCount];
-        _Object.transform.Find("Sprite").gameObject.SetActive(true);
 
         if (_Object != null)
         {
+            _Object.transform.Find("Sprite").gameObject.SetActive(true);
             _Object.SetActive(false);
             _Object.SetActive(true);
         }
 
-        if (isLocal)
+        if (_Object != null && isLocal)
         {
             _Object.transform.localPosition = new Vector3(makePos.x, makePos.y, makePos.z);
         }
-        else
+        else if (_Object != null)
         {
             _Object.transform.position = new Vector3(makePos.x, makePos.y, makePos.z);
         }
@@ -84,11 +84,11 @@ public class ObjectPool : MonoBehaviour
             _Object.SetActive(true);
         }
 
-        if (isLocal)
+        if (_Object != null && isLocal)
         {
             _Object.transform.localPosition = new Vector3(makePos.x, makePos.y, makePos.z);
         }
-        else
+        else if (_Object != null)
         {
             _Object.transform.position = new Vector3(makePos.x, makePos.y, makePos.z);
         }

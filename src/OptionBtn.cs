@@ -55,9 +55,7 @@ public class OptionBtn : MonoBehaviour {
                 // asking the user.
                 string body = "\n\ngameName : " + game_name + ", ClinentVersion : " + Global.m_ClientVersion + ", appVersion : " + version + ", Device : " + device + "\n\n\n";
 
-                // Subject and body go into the mailto link unescaped; EscapeUrl below is not
-                // applied here.
-                Application.OpenURL("mailto:support@mailhost.example?subject=" + subject + "&body=" + body);
+                Application.OpenURL("mailto:support@mailhost.example?subject=" + EscapeUrl(subject) + "&body=" + EscapeUrl(body));
             }
             break;
 			

@@ -219,12 +219,13 @@ public class UIWeaponManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Weapon bonus to a worker's damage: (evolution + 1) x the saved weapon value, 0 before the
-	/// first upgrade and 6,380 for the last weapon at +15.
+	/// Weapon bonus to a worker's damage for weapon _evolution at +_level: (evolution + 1) x
+	/// (16 x evolution + level), rising with each upgrade, 0 before the first upgrade and 6,380 for
+	/// the last weapon at +15.
 	/// </summary>
-	public static int GetWeaponDamage(int _evolution, int _upValue)
+	public static int GetWeaponDamage(int _evolution, int _level)
 	{
-		return (_evolution + 1) * _upValue;
+		return (_evolution + 1) * (16 * _evolution + _level);
 	}
 
 	/// <summary>

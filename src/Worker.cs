@@ -85,7 +85,8 @@ public class Worker : MonoBehaviour
 
 	public void SetTouchSpeedUp()
 	{
-		StartCoroutine (_setTouchSpeedUp ());
+		StopCoroutine ("_setTouchSpeedUp");
+		StartCoroutine ("_setTouchSpeedUp");
 	}
 
 	IEnumerator _setTouchSpeedUp()
@@ -111,8 +112,7 @@ public class Worker : MonoBehaviour
 		}
 
 		yield return new WaitForSeconds (fDefaultSpeedUpTime);
-		// Each call starts a new coroutine, so an earlier coroutine's reset can cut a later boost
-		// short. The reset also clears a slow-down set in between.
+		// The reset also clears a slow-down set in between.
 		fTouchSpeedCRT = 1.0f;
 	}
 

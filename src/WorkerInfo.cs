@@ -11,8 +11,8 @@ public class WorkerInfo : MonoBehaviour
 		int workerWeaponRealLevel		= UIWeaponManager.GetWorkerWeaponRealLevel(_workerFlowIndex);
 		
 		// Damage is the base value plus the per-upgrade step times the worker's real level, plus
-		// the weapon damage for its evolution level and up value.
-		return WorkerManager.m_iWorkerDamage[_workerIndex - 1] + WorkerManager.m_iWorkerUpgradeDamage[_workerIndex - 1] * WorkerManager.GetWorkerRealLevel(_workerFlowIndex) + UIWeaponManager.GetWeaponDamage(workerWeaponEvolutionLevel, UIWeaponManager.m_iWorkerWeaponUpValue [_workerFlowIndex]);
+		// the weapon damage for its evolution level and real level.
+		return WorkerManager.m_iWorkerDamage[_workerIndex - 1] + WorkerManager.m_iWorkerUpgradeDamage[_workerIndex - 1] * WorkerManager.GetWorkerRealLevel(_workerFlowIndex) + UIWeaponManager.GetWeaponDamage(workerWeaponEvolutionLevel, workerWeaponRealLevel);
 	}
 
 	/// <summary>

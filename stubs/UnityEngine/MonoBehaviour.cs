@@ -14,7 +14,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return StartCoroutine(routine, null); }
 
-		public Coroutine StartCoroutine(string methodName)
+		public Coroutine StartCoroutine(string methodName, object value = null)
 		{
 			MethodInfo m = Engine.FindMethod(GetType(), methodName);
 			if (m == null)
@@ -22,7 +22,7 @@ namespace UnityEngine
 				Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
 				return null;
 			}
-			return StartCoroutine((IEnumerator)m.Invoke(this, null), methodName);
+			return StartCoroutine((IEnumerator)m.Invoke(this, value == null ? null : new[] { value }), methodName);
 		}
 
 		Coroutine StartCoroutine(IEnumerator routine, string name)

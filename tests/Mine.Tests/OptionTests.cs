@@ -53,7 +53,7 @@ namespace Mine.Tests
 			StartGame();
 			OpenOptions();
 			Run("click Button_CS");
-			Assert.Contains("OpenURL: mailto:", Log.ToString());
+			Assert.Contains("OpenURL: mailto:support@mailhost.example?subject=Mine%20Cs&body=%0A%0AgameName%20%3A%20Mine%2C%20", Log.ToString());
 			Run("click Button_Coupon");
 			Assert.True(Shown("UICoupon"));
 			Social.localUser.authenticated = false;

@@ -204,6 +204,22 @@ namespace Mine.Tests
 		}
 
 		[Fact]
+		public void LoadingShownAgainReplacesTheRunningFadeAndDots()
+		{
+			StartGame();
+			Loading loading = Game._gameManager._loading;
+			loading.ShowLoading(2f);
+			Run("wait 1.5");
+			loading.ShowLoading(2f);
+			Run("wait 1.1");
+			Assert.True(loading.g_UILoading.activeSelf);
+			Assert.Equal((0f, 1f), (loading._loadingAlpha.from, loading._loadingAlpha.to));
+			Assert.Equal("Loading", loading.lbl_Loading.text);
+			Run("wait 1.5");
+			Assert.False(loading.g_UILoading.activeSelf);
+		}
+
+		[Fact]
 		public void FightIntroSlidesReadyThenGoInAndOut()
 		{
 			WorkerManager.WORKER_COUNT = 5;
