@@ -55,7 +55,7 @@ public class BossRemainTimeResetBTN : MonoBehaviour
             }
             else
             {
-				GlobalToast.Instance.ShowGlobalToast(121,Cs_Localization_UITEXT.GetGameText(79,string.Empty,string.Empty,string.Empty),"red");
+				GlobalToast.Instance.ShowGlobalToast(121,Cs_Localization_UITEXT.GetGameText(79),"red");
             }
         }
         else if (iType == 1)

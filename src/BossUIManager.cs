@@ -21,46 +21,46 @@ public class BossUIManager : MonoBehaviour
     {
         switch (index)
         {
-            case 0: return Cs_Localization_UITEXT.GetGameText(80, string.Empty, string.Empty, string.Empty);
-            case 1: return Cs_Localization_UITEXT.GetGameText(81, string.Empty, string.Empty, string.Empty);
-            case 2: return Cs_Localization_UITEXT.GetGameText(82, string.Empty, string.Empty, string.Empty);
-            case 3: return Cs_Localization_UITEXT.GetGameText(83, string.Empty, string.Empty, string.Empty);
-            case 4: return Cs_Localization_UITEXT.GetGameText(84, string.Empty, string.Empty, string.Empty);
-            case 5: return Cs_Localization_UITEXT.GetGameText(85, string.Empty, string.Empty, string.Empty);
-            case 6: return Cs_Localization_UITEXT.GetGameText(86, string.Empty, string.Empty, string.Empty);
-            case 7: return Cs_Localization_UITEXT.GetGameText(87, string.Empty, string.Empty, string.Empty);
-            case 8: return Cs_Localization_UITEXT.GetGameText(88, string.Empty, string.Empty, string.Empty);
-            case 9: return Cs_Localization_UITEXT.GetGameText(89, string.Empty, string.Empty, string.Empty);
-            case 10: return Cs_Localization_UITEXT.GetGameText(90, string.Empty, string.Empty, string.Empty);
-            case 11: return Cs_Localization_UITEXT.GetGameText(91, string.Empty, string.Empty, string.Empty);
-            case 12: return Cs_Localization_UITEXT.GetGameText(92, string.Empty, string.Empty, string.Empty);
-            case 13: return Cs_Localization_UITEXT.GetGameText(93, string.Empty, string.Empty, string.Empty);
-            case 14: return Cs_Localization_UITEXT.GetGameText(94, string.Empty, string.Empty, string.Empty);
-            case 15: return Cs_Localization_UITEXT.GetGameText(95, string.Empty, string.Empty, string.Empty);
-            case 16: return Cs_Localization_UITEXT.GetGameText(96, string.Empty, string.Empty, string.Empty);
-            case 17: return Cs_Localization_UITEXT.GetGameText(97, string.Empty, string.Empty, string.Empty);
-            case 18: return Cs_Localization_UITEXT.GetGameText(98, string.Empty, string.Empty, string.Empty);
-            case 19: return Cs_Localization_UITEXT.GetGameText(99, string.Empty, string.Empty, string.Empty);
-            case 20: return Cs_Localization_UITEXT.GetGameText(80, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 21: return Cs_Localization_UITEXT.GetGameText(81, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 22: return Cs_Localization_UITEXT.GetGameText(82, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 23: return Cs_Localization_UITEXT.GetGameText(83, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 24: return Cs_Localization_UITEXT.GetGameText(84, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 25: return Cs_Localization_UITEXT.GetGameText(85, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 26: return Cs_Localization_UITEXT.GetGameText(86, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 27: return Cs_Localization_UITEXT.GetGameText(87, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 28: return Cs_Localization_UITEXT.GetGameText(88, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 29: return Cs_Localization_UITEXT.GetGameText(89, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 30: return Cs_Localization_UITEXT.GetGameText(90, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 31: return Cs_Localization_UITEXT.GetGameText(91, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 32: return Cs_Localization_UITEXT.GetGameText(92, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 33: return Cs_Localization_UITEXT.GetGameText(93, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 34: return Cs_Localization_UITEXT.GetGameText(94, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 35: return Cs_Localization_UITEXT.GetGameText(95, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 36: return Cs_Localization_UITEXT.GetGameText(96, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 37: return Cs_Localization_UITEXT.GetGameText(97, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 38: return Cs_Localization_UITEXT.GetGameText(98, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
-            case 39: return Cs_Localization_UITEXT.GetGameText(99, Cs_Localization_UITEXT.GetGameText(197, string.Empty, string.Empty, string.Empty), string.Empty, string.Empty);
+            case 0: return Cs_Localization_UITEXT.GetGameText(80);
+            case 1: return Cs_Localization_UITEXT.GetGameText(81);
+            case 2: return Cs_Localization_UITEXT.GetGameText(82);
+            case 3: return Cs_Localization_UITEXT.GetGameText(83);
+            case 4: return Cs_Localization_UITEXT.GetGameText(84);
+            case 5: return Cs_Localization_UITEXT.GetGameText(85);
+            case 6: return Cs_Localization_UITEXT.GetGameText(86);
+            case 7: return Cs_Localization_UITEXT.GetGameText(87);
+            case 8: return Cs_Localization_UITEXT.GetGameText(88);
+            case 9: return Cs_Localization_UITEXT.GetGameText(89);
+            case 10: return Cs_Localization_UITEXT.GetGameText(90);
+            case 11: return Cs_Localization_UITEXT.GetGameText(91);
+            case 12: return Cs_Localization_UITEXT.GetGameText(92);
+            case 13: return Cs_Localization_UITEXT.GetGameText(93);
+            case 14: return Cs_Localization_UITEXT.GetGameText(94);
+            case 15: return Cs_Localization_UITEXT.GetGameText(95);
+            case 16: return Cs_Localization_UITEXT.GetGameText(96);
+            case 17: return Cs_Localization_UITEXT.GetGameText(97);
+            case 18: return Cs_Localization_UITEXT.GetGameText(98);
+            case 19: return Cs_Localization_UITEXT.GetGameText(99);
+            case 20: return Cs_Localization_UITEXT.GetGameText(80, Cs_Localization_UITEXT.GetGameText(197));
+            case 21: return Cs_Localization_UITEXT.GetGameText(81, Cs_Localization_UITEXT.GetGameText(197));
+            case 22: return Cs_Localization_UITEXT.GetGameText(82, Cs_Localization_UITEXT.GetGameText(197));
+            case 23: return Cs_Localization_UITEXT.GetGameText(83, Cs_Localization_UITEXT.GetGameText(197));
+            case 24: return Cs_Localization_UITEXT.GetGameText(84, Cs_Localization_UITEXT.GetGameText(197));
+            case 25: return Cs_Localization_UITEXT.GetGameText(85, Cs_Localization_UITEXT.GetGameText(197));
+            case 26: return Cs_Localization_UITEXT.GetGameText(86, Cs_Localization_UITEXT.GetGameText(197));
+            case 27: return Cs_Localization_UITEXT.GetGameText(87, Cs_Localization_UITEXT.GetGameText(197));
+            case 28: return Cs_Localization_UITEXT.GetGameText(88, Cs_Localization_UITEXT.GetGameText(197));
+            case 29: return Cs_Localization_UITEXT.GetGameText(89, Cs_Localization_UITEXT.GetGameText(197));
+            case 30: return Cs_Localization_UITEXT.GetGameText(90, Cs_Localization_UITEXT.GetGameText(197));
+            case 31: return Cs_Localization_UITEXT.GetGameText(91, Cs_Localization_UITEXT.GetGameText(197));
+            case 32: return Cs_Localization_UITEXT.GetGameText(92, Cs_Localization_UITEXT.GetGameText(197));
+            case 33: return Cs_Localization_UITEXT.GetGameText(93, Cs_Localization_UITEXT.GetGameText(197));
+            case 34: return Cs_Localization_UITEXT.GetGameText(94, Cs_Localization_UITEXT.GetGameText(197));
+            case 35: return Cs_Localization_UITEXT.GetGameText(95, Cs_Localization_UITEXT.GetGameText(197));
+            case 36: return Cs_Localization_UITEXT.GetGameText(96, Cs_Localization_UITEXT.GetGameText(197));
+            case 37: return Cs_Localization_UITEXT.GetGameText(97, Cs_Localization_UITEXT.GetGameText(197));
+            case 38: return Cs_Localization_UITEXT.GetGameText(98, Cs_Localization_UITEXT.GetGameText(197));
+            case 39: return Cs_Localization_UITEXT.GetGameText(99, Cs_Localization_UITEXT.GetGameText(197));
             default: return string.Empty;
         }
     }
@@ -83,7 +83,7 @@ public class BossUIManager : MonoBehaviour
 
     private void OnEnable()
     {
-        lbl_FightRemainTime.text = Cs_Localization_UITEXT.GetGameText(100, string.Empty, string.Empty, string.Empty) + " " + ((int)(iBossFightRemainTime / 60)).ToString("00") + ":" + ((int)(iBossFightRemainTime % 60)).ToString("00");
+        lbl_FightRemainTime.text = Cs_Localization_UITEXT.GetGameText(100) + " " + ((int)(iBossFightRemainTime / 60)).ToString("00") + ":" + ((int)(iBossFightRemainTime % 60)).ToString("00");
 
         InitBossList();
     }
@@ -93,7 +93,7 @@ public class BossUIManager : MonoBehaviour
         // The label only refreshes while time remains, so at zero it keeps its last text.
         if (iBossFightRemainTime > 0f)
         {
-            lbl_FightRemainTime.text = Cs_Localization_UITEXT.GetGameText(100, string.Empty, string.Empty, string.Empty) + " " + ((int)(iBossFightRemainTime / 60)).ToString("00") + ":" + ((int)(iBossFightRemainTime % 60)).ToString("00");
+            lbl_FightRemainTime.text = Cs_Localization_UITEXT.GetGameText(100) + " " + ((int)(iBossFightRemainTime / 60)).ToString("00") + ":" + ((int)(iBossFightRemainTime % 60)).ToString("00");
         }
     }
 

@@ -146,7 +146,7 @@ public class MineManager : MonoBehaviour {
 		_uiMineManager.g_OreCart [floorLevel].SetActive (true);
 
 		// 지하 몇층 표시 변경.
-		_uiMineManager.lbl_MineFloorUpgradeTitle.text = Cs_Localization_UITEXT.GetGameText (15, (floorLevel + 1).ToString(), string.Empty, string.Empty);
+		_uiMineManager.lbl_MineFloorUpgradeTitle.text = Cs_Localization_UITEXT.GetGameText (15, (floorLevel + 1).ToString());
 
 		// 광산 층수 표시 변경.
 

@@ -27,8 +27,8 @@ public class UIBossList : MonoBehaviour
         lbl_BossHP.text = Utility.SetComma(HP);
         // Demon eye reward ranges from 0 to the floor number plus artifact 15. For example, floor
         // 5 with no artifact shows 0~5.
-        lbl_Reward_DemonEye.text = Cs_Localization_UITEXT.GetGameText(208, string.Empty, string.Empty, string.Empty) + " (" + 0 + "~" + GetMaxDemonEye(_bossIndex + 1) + ")";
-        lbl_Reward_EvolSt.text = Cs_Localization_UITEXT.GetGameText(25, string.Empty, string.Empty, string.Empty) + " (" + (_bossIndex + 1) + "~" + GetMaxEvolST(_bossIndex + 1) + ")";
+        lbl_Reward_DemonEye.text = Cs_Localization_UITEXT.GetGameText(208) + " (" + 0 + "~" + GetMaxDemonEye(_bossIndex + 1) + ")";
+        lbl_Reward_EvolSt.text = Cs_Localization_UITEXT.GetGameText(25) + " (" + (_bossIndex + 1) + "~" + GetMaxEvolST(_bossIndex + 1) + ")";
         lbl_Floor.text = _bossIndex + 1 + "F";
     }
 

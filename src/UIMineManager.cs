@@ -158,7 +158,7 @@ public class UIMineManager : MonoBehaviour
 		this.lbl_MaxLoadage.text = Utility.SetComma(UIMineManager.GetMaxLoageValue(UIMineManager.m_iLoadAgeLevel));
 		this.lbl_CurrentLoadage.text = Utility.SetComma(num);
 		// Next capacity is computed from level+1, matching the level the upgrade price buys.
-		this.lbl_NextLoadage.text = Cs_Localization_UITEXT.GetGameText(14, string.Empty, string.Empty, string.Empty) + " : " + Utility.SetComma(UIMineManager.GetMaxLoageValue(UIMineManager.m_iLoadAgeLevel + 1));
+		this.lbl_NextLoadage.text = Cs_Localization_UITEXT.GetGameText(14) + " : " + Utility.SetComma(UIMineManager.GetMaxLoageValue(UIMineManager.m_iLoadAgeLevel + 1));
 		this.lbl_UpgradeGold.text = Utility.SetComma(UIMineManager.GetLoageUpgradePrice());
 		for (int k = 0; k < Global.CURRENT_MAX_ORE; k++)
 		{

@@ -13,7 +13,7 @@ public class UINewBossPopup : MonoBehaviour
         gameObject.SetActive(true);
         sprite_NewBoss.spriteName = BossManager.getBossSpriteName(_newBossIndex + 1);
 		string str_BossName = "[ " + BossUIManager.str_BossName(_newBossIndex) + " ]";
-		lbl_NewBossText.text = Cs_Localization_UITEXT.GetGameText(58, str_BossName, string.Empty, string.Empty);
+		lbl_NewBossText.text = Cs_Localization_UITEXT.GetGameText(58, str_BossName);
 
         Sound_Effect_Four.Instance.SOUNDPLAY_EFFECT("fm001");
     }

@@ -33,9 +33,7 @@ public class WeaponUpgradeBTN : MonoBehaviour {
 			
 			GlobalToast.Instance.ShowGlobalToast (121, 
 				Cs_Localization_UITEXT.GetGameText (154, 
-					OreManager.str_OreTitle (iWeaponEvolutionLevel), 
-					string.Empty, 
-					string.Empty), "red");
+					OreManager.str_OreTitle (iWeaponEvolutionLevel)), "red");
 			return;
 		}
 
@@ -43,7 +41,7 @@ public class WeaponUpgradeBTN : MonoBehaviour {
 		// number.
 		if (long.Parse (Global.MY_GOLD) < UIWeaponManager.iWorkerWeaponUpPrice_GOLD [iWeaponEvolutionLevel, iWeaponRealLevel]) 
 		{
-			GlobalToast.Instance.ShowGlobalToast (121, Cs_Localization_UITEXT.GetGameText (103, string.Empty, string.Empty, string.Empty), "red");
+			GlobalToast.Instance.ShowGlobalToast (121, Cs_Localization_UITEXT.GetGameText (103), "red");
 			return;
 		}
 
@@ -67,7 +65,7 @@ public class WeaponUpgradeBTN : MonoBehaviour {
 
 		Sound_Effect_Five.Instance.SOUNDPLAY_EFFECT("SFX_Spawn_03");
 
-		GlobalToast.Instance.ShowGlobalToast (121, Cs_Localization_UITEXT.GetGameText (156, string.Empty, string.Empty, string.Empty), "blue");
+		GlobalToast.Instance.ShowGlobalToast (121, Cs_Localization_UITEXT.GetGameText (156), "blue");
 
 		_uiWeaponManager.InitWeapon (_uiWeaponManager.iWorkerFlowIndex);
 	}

@@ -370,7 +370,7 @@ public class Worker : MonoBehaviour
 			// The artifact chance dodges the hit completely, and no HP is lost.
 			if (Utility.bProbability((int)(UIArtifactManager.m_fArtifactAbilityValue [9])) == true)
 			{
-				_gameManager._poolWorkerText.ObjectMake_LABEL_IMAGE (new Vector3 (-76.0f, -55.0f, 0.0f), Cs_Localization_UITEXT.GetGameText (246,string.Empty,string.Empty,string.Empty), "yellow", "yellow");
+				_gameManager._poolWorkerText.ObjectMake_LABEL_IMAGE (new Vector3 (-76.0f, -55.0f, 0.0f), Cs_Localization_UITEXT.GetGameText (246), "yellow", "yellow");
 				return false;
 			}
 		}

@@ -21,7 +21,7 @@ public class WorkerEvolutionBTN : MonoBehaviour {
 		// Evolution level 9 is treated as the maximum.
 		if(WorkerManager.GetWorkerEvolutionLevel(_workerList.iListIndex) >= 9)
 		{
-			GlobalToast.Instance.ShowGlobalToast(121, Cs_Localization_UITEXT.GetGameText(152,string.Empty,string.Empty,string.Empty), "red");
+			GlobalToast.Instance.ShowGlobalToast(121, Cs_Localization_UITEXT.GetGameText(152), "red");
 			return;
 		}
 
@@ -38,7 +38,7 @@ public class WorkerEvolutionBTN : MonoBehaviour {
 		// Stones are checked before gold, and neither is spent unless both checks pass.
 		if(iOwner_With < iCost_With)
 		{
-			GlobalToast.Instance.ShowGlobalToast(121, Cs_Localization_UITEXT.GetGameText(153,string.Empty,string.Empty,string.Empty), "red");
+			GlobalToast.Instance.ShowGlobalToast(121, Cs_Localization_UITEXT.GetGameText(153), "red");
 			return;
 		}
 
@@ -73,7 +73,7 @@ public class WorkerEvolutionBTN : MonoBehaviour {
 		} 
 		else 
 		{
-			GlobalToast.Instance.ShowGlobalToast(121, Cs_Localization_UITEXT.GetGameText(103,string.Empty,string.Empty,string.Empty), "red");
+			GlobalToast.Instance.ShowGlobalToast(121, Cs_Localization_UITEXT.GetGameText(103), "red");
 		}
 	}
 }

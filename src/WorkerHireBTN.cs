@@ -22,7 +22,7 @@ public class WorkerHireBTN : MonoBehaviour
         if (currentIndex >= 7 + UIMineManager.m_iMineFloorLevel * 2)
         {
             GlobalToast.Instance.ShowGlobalToast(121,
-                             Cs_Localization_UITEXT.GetGameText(101, string.Empty, string.Empty, string.Empty),
+                             Cs_Localization_UITEXT.GetGameText(101),
                              "red");
             return;
         }
@@ -59,13 +59,13 @@ public class WorkerHireBTN : MonoBehaviour
 			Sound_Effect.Instance.SOUNDPLAY_EFFECT("buyWk");
 
             GlobalToast.Instance.ShowGlobalToast(121,
-                                Cs_Localization_UITEXT.GetGameText(102, string.Empty, string.Empty, string.Empty),
+                                Cs_Localization_UITEXT.GetGameText(102),
                                 "green");
 		}
         else
         {
             GlobalToast.Instance.ShowGlobalToast(121,
-                                Cs_Localization_UITEXT.GetGameText(103, string.Empty, string.Empty, string.Empty),
+                                Cs_Localization_UITEXT.GetGameText(103),
                                 "red");
         }
 	}
