@@ -126,14 +126,13 @@ public class BossManager : MonoBehaviour
     {
         int iDamage = 0;
 
-        int iBossDamage;
-        iBossDamage = _workerDamage;
+        int iBossDamage = _workerDamage;
 
         // Artifact slot 12 adds a percentage to base damage. Example: 100 damage with value 20
         // gives 100 + 20 = 120.
         if (UIArtifactManager.m_fArtifactAbilityValue[12] > 0)
         {
-            iBossDamage = iBossDamage + (int)((float)((float)iBossDamage * (UIArtifactManager.m_fArtifactAbilityValue[12] * 0.01f)));
+            iBossDamage = iBossDamage + (int)(iBossDamage * (UIArtifactManager.m_fArtifactAbilityValue[12] * 0.01f));
         }
 
         //크리티컬이 아닌거

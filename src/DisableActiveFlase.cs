@@ -1,6 +1,5 @@
 using UnityEngine;
 
-#pragma warning disable CS0108
 public class DisableActiveFlase : MonoBehaviour
 {
     /// <summary>
@@ -11,4 +10,3 @@ public class DisableActiveFlase : MonoBehaviour
         gameObject.SetActive(false);
     }
 }
-#pragma warning restore CS0108

@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using GoogleMobileAds.Api;
 using UnityEngine;
@@ -11,7 +10,7 @@ public class Game : MonoBehaviour
         BOSS
     }
 
-    public Game.GameType _gameType;
+    public GameType _gameType;
     public static Game _gameManager;
 
     public UILabel lbl_myGold;
@@ -196,7 +195,6 @@ public class Game : MonoBehaviour
             }
             UIItemManager.ITEM_MOVE_SPEEDUP = UIItemManager.temp_ItemMoveSpeedUp;
         }
-        yield break;
     }
 
     public void SetItemColValueUp()
@@ -226,7 +224,6 @@ public class Game : MonoBehaviour
             }
             UIItemManager.ITEM_COL_VALUEUP = UIItemManager.temp_ItemColValueUp;
         }
-        yield break;
     }
 
     public void SetItemColSpeedUp()
@@ -256,7 +253,6 @@ public class Game : MonoBehaviour
             }
             UIItemManager.ITEM_COL_SPEEDUP = UIItemManager.temp_ItemColSpeedUp;
         }
-        yield break;
     }
 
     public void SetItemCheerUp()
@@ -286,7 +282,6 @@ public class Game : MonoBehaviour
             }
             UIItemManager.ITEM_CHEERUP = UIItemManager.temp_ItemCheerUp;
         }
-        yield break;
     }
 
     private void SetTreasureBox()
@@ -350,7 +345,6 @@ public class Game : MonoBehaviour
         this._tweenAlpha_GameFade.to = 0f;
         this._tweenAlpha_GameFade.enabled = true;
         this._tweenAlpha_GameFade.ResetToBeginning();
-        yield break;
     }
 
     public void ShowAdmob(float _delay)
@@ -367,7 +361,6 @@ public class Game : MonoBehaviour
     {
         yield return new WaitForSeconds(_delay);
         this._adMobManager.ShowInterstitialAd();
-        yield break;
     }
 
     /// <summary>

@@ -100,7 +100,7 @@ public class Global : MonoBehaviour
     private void Awake()
     {
         // Restores the saved boss-fight countdown so it keeps running across sessions.
-        BossUIManager.iBossFightRemainTime = (float)BossUIManager.BOSS_REMAINTIME;
+        BossUIManager.iBossFightRemainTime = BossUIManager.BOSS_REMAINTIME;
         // Sized 16 with index 0 unused; entries 1 to 15 are loaded from prefs.
         WorkerManager.m_iWorkerUpgradeValue = new int[16];
         for (int i = 1; i < WorkerManager.m_iWorkerUpgradeValue.Length; i++)
@@ -189,6 +189,5 @@ public class Global : MonoBehaviour
             }
         }
         yield return null;
-        yield break;
     }
 }

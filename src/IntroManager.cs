@@ -135,7 +135,6 @@ public class IntroManager : MonoBehaviour
             }
         });
         yield return new WaitForSeconds(0.5f);
-        yield break;
     }
 
     private IEnumerator CheckStart()
@@ -145,7 +144,6 @@ public class IntroManager : MonoBehaviour
         {
             base.StartCoroutine(this.delayGameStartButton(1f));
         }
-        yield break;
     }
 
     private void Update()
@@ -166,14 +164,12 @@ public class IntroManager : MonoBehaviour
     {
         yield return new WaitForSeconds(_startDelay);
         this.g_GameStartButton.SetActive(true);
-        yield break;
     }
 
     public IEnumerator delayGameStart()
     {
         yield return new WaitForSeconds(2.3f);
         Application.LoadLevelAsync("Game");
-        yield break;
     }
 
     public void LoadSaveData()
@@ -197,7 +193,6 @@ public class IntroManager : MonoBehaviour
         }
         yield return new WaitForSeconds(0f);
         base.StartCoroutine(this.delayGameStart());
-        yield break;
     }
 
     private void lobbyUpdate()
@@ -220,6 +215,5 @@ public class IntroManager : MonoBehaviour
             }
         }
         yield return null;
-        yield break;
     }
 }

@@ -15,8 +15,7 @@ public class Popup_OK : MonoBehaviour
     /// </summary>
     private void SetPopupEvent()
     {
-        int messageIndex = PopupManager.m_iMessageIndex;
-        switch (messageIndex)
+        switch (PopupManager.m_iMessageIndex)
         {
             case 1:
                 {

@@ -35,7 +35,7 @@ public class UIArtifactList : MonoBehaviour {
 		lbl_Name.text = "Lv." + UIArtifactManager.m_iArtifactLevel[_index] + " " + UIArtifactManager.GetArtifactName(_index);
         // Detail and both prices use the current level, so the shown cost is what the next upgrade
         // will charge.
-        lbl_Detail.text = string.Concat(UIArtifactManager.GetArtifactDetail(_index, UIArtifactManager.m_iArtifactLevel[_index]));
+        lbl_Detail.text = UIArtifactManager.GetArtifactDetail(_index, UIArtifactManager.m_iArtifactLevel[_index]);
         lbl_UpgradeGold.text = Utility.SetComma(UIArtifactManager.GetArtifactUpgradePrice_GOLD(_index, UIArtifactManager.m_iArtifactLevel[_index]));
         lbl_UpgradeEye.text = Utility.SetComma(UIArtifactManager.GetArtifactUpgradePrice_DEMONEYE(_index, UIArtifactManager.m_iArtifactLevel[_index]));
 	}

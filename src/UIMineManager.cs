@@ -53,12 +53,11 @@ public class UIMineManager : MonoBehaviour
 
 	/// <summary>
 	/// Cart capacity for a level: 300 + Level^2.2 * 380, truncated. Level 0 gives 300, level 1
-	/// gives 680, level 2 gives about 2,051.
+	/// gives 680, level 2 gives about 2,046.
 	/// </summary>
 	public static int GetMaxLoageValue(int Level)
 	{
-		int result = (int)(300f + Mathf.Pow((float)Level, 2.2f) * 380f);
-		return result;
+		return (int)(300f + Mathf.Pow(Level, 2.2f) * 380f);
 	}
 
 	/// <summary>
@@ -67,8 +66,7 @@ public class UIMineManager : MonoBehaviour
 	/// </summary>
 	public static int GetLoageUpgradePrice()
 	{
-		int result = (int)(350f + Mathf.Pow((float)UIMineManager.m_iLoadAgeLevel + 1f, 2.5f) * 420f);
-		return result;
+		return (int)(350f + Mathf.Pow(UIMineManager.m_iLoadAgeLevel + 1f, 2.5f) * 420f);
 	}
 
 	/// <summary>

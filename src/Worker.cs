@@ -285,7 +285,7 @@ public class Worker : MonoBehaviour
 						if (UIArtifactManager.m_fArtifactAbilityValue [10] > 0)
 						{
 							// The artifact adds flat percentage points to the crit chance.
-							iPro = (int)((float)iPro + UIArtifactManager.m_fArtifactAbilityValue [10]);
+							iPro = (int)(iPro + UIArtifactManager.m_fArtifactAbilityValue [10]);
 						}
 
 						if (Utility.bProbability (iPro) == true) 
@@ -624,7 +624,7 @@ public class Worker : MonoBehaviour
 				
 				// The bonus ore is up to 30% of the collect value, plus the artifact percentage.
 				// If that product truncates to 1 or less, Range returns 1.
-				int iSubOreValue = UnityEngine.Random.Range(1, (int)((float)GetWorkerCollectValue() * f_CollectValue));
+				int iSubOreValue = UnityEngine.Random.Range(1, (int)(GetWorkerCollectValue() * f_CollectValue));
 				if(iSubOreValue > 0)
 				{
 					OreManager.SetOre(iSubProbOreIndex, OreManager.m_iCurrentOre[iSubProbOreIndex] + iSubOreValue);
