@@ -290,16 +290,16 @@ public class Game : MonoBehaviour
         // spawn. The gap is 200 to 499 seconds minus artifact 1's value.
         base.Invoke("SetTreasureBox", UnityEngine.Random.Range(200, 500) - UIArtifactManager.m_fArtifactAbilityValue[1]);
         // The counter holds the boxes on the floor, so no box is dropped while two lie there.
-        if (TreasureBox.m_iBoxMaxCount >= 2)
+        if (TreasureBox.m_iBoxCount >= 2)
         {
             return;
         }
-        TreasureBox.m_iBoxMaxCount++;
-        GameObject gameObject = UnityEngine.Object.Instantiate(this.g_TreasureBox) as GameObject;
-        gameObject.transform.parent = this._mineManager.g_Floor_Mine.transform;
-        gameObject.transform.localScale = Vector3.one;
+        TreasureBox.m_iBoxCount++;
+        GameObject treasureBox = UnityEngine.Object.Instantiate(this.g_TreasureBox) as GameObject;
+        treasureBox.transform.parent = this._mineManager.g_Floor_Mine.transform;
+        treasureBox.transform.localScale = Vector3.one;
         // Placed at a random x between -250 and 250 on the floor line of the mine floor.
-        gameObject.transform.localPosition = new Vector3(UnityEngine.Random.Range(-250f, 250f), -126f, 0f);
+        treasureBox.transform.localPosition = new Vector3(UnityEngine.Random.Range(-250f, 250f), -126f, 0f);
         this.g_TempTreasureBox = gameObject;
     }
 
@@ -309,12 +309,12 @@ public class Game : MonoBehaviour
     /// </summary>
     public void MakeWorker(int _index, float duration)
     {
-        GameObject gameObject = UnityEngine.Object.Instantiate(this._workerManager.g_Worker[_index]) as GameObject;
-        gameObject.transform.parent = this._mineManager.g_Floor_Mine.transform;
-        gameObject.transform.localPosition = new Vector3(250f, -111f, 0f);
-        gameObject.transform.localScale = Vector3.one;
-        Worker component = gameObject.GetComponent<Worker>();
-        component.DestroyTime = duration;
+        GameObject workerObject = UnityEngine.Object.Instantiate(this._workerManager.g_Worker[_index]) as GameObject;
+        workerObject.transform.parent = this._mineManager.g_Floor_Mine.transform;
+        workerObject.transform.localPosition = new Vector3(250f, -111f, 0f);
+        workerObject.transform.localScale = Vector3.one;
+        Worker worker = workerObject.GetComponent<Worker>();
+        worker.DestroyTime = duration;
         if (duration > 0f)
         {
             // The older timed worker goes, so the countdown that ends removes its own worker.
@@ -322,7 +322,7 @@ public class Game : MonoBehaviour
             {
                 UnityEngine.Object.Destroy(this.g_TreasureBoxWorker);
             }
-            this.g_TreasureBoxWorker = gameObject;
+            this.g_TreasureBoxWorker = workerObject;
         }
     }
 
@@ -401,13 +401,13 @@ public class Game : MonoBehaviour
     public void SetGold(long _value)
     {
         // long.Parse throws if the saved string is empty or not a number.
-        long num = long.Parse(Global.MY_GOLD);
-        num += _value;
-        if (num <= 0L)
+        long lGold = long.Parse(Global.MY_GOLD);
+        lGold += _value;
+        if (lGold <= 0L)
         {
-            num = 0L;
+            lGold = 0L;
         }
-        Global.MY_GOLD = num.ToString();
+        Global.MY_GOLD = lGold.ToString();
         this.SetCurrency(1);
     }
 

@@ -99,9 +99,9 @@ public class IntroManager : MonoBehaviour
             GooglePlayGames.PlayGamesPlatform.DebugLogEnabled = true;
             GooglePlayGames.PlayGamesPlatform.Activate();
         }
-        catch (Exception arg)
+        catch (Exception e)
         {
-            Debug.Log(" PlayGamesPlatform.Activate  error = " + arg);
+            Debug.Log(" PlayGamesPlatform.Activate  error = " + e);
         }
         PluginMng.Instance.InitializePurchasing();
         if (Advertisement.isSupported)

@@ -9,13 +9,13 @@ public class TreasureBox : MonoBehaviour
 	/// <summary>
 	/// Boxes now on the floor; Game.SetTreasureBox drops no new box while it is 2 or more.
 	/// </summary>
-	public static int m_iBoxMaxCount;
+	public static int m_iBoxCount;
 
 	void OnClick()
 	{
 		Game _game = Game._gameManager;
 
-		m_iBoxMaxCount--;
+		m_iBoxCount--;
 		MissionManager.STACK_GET_TBOX++;
 
 		_game.sprite_DefaultRewardIcon.gameObject.SetActive(true);

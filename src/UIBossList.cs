@@ -86,11 +86,10 @@ public class UIBossList : MonoBehaviour
     }
     public static int GetMaxDemonEye(int __bossIndex)
     {
-        int _EvoltST = 1;
-        _EvoltST = __bossIndex;
+        int _DemonEye = __bossIndex;
 
-        _EvoltST += (int)UIArtifactManager.m_fArtifactAbilityValue[15];
+        _DemonEye += (int)UIArtifactManager.m_fArtifactAbilityValue[15];
 
-        return _EvoltST;
+        return _DemonEye;
     }
 }

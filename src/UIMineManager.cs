@@ -99,15 +99,15 @@ public class UIMineManager : MonoBehaviour
 		{
 			return;
 		}
-		int num = 0;
+		int iOreTotalCount = 0;
 		if (bAllReflash)
 		{
 			for (int i = 0; i < UIMineManager.iOreCount.Length; i++)
 			{
 				UIMineManager.iOreCount[i] = OreManager.m_iCurrentOre[i + 1];
-				num += UIMineManager.iOreCount[i];
+				iOreTotalCount += UIMineManager.iOreCount[i];
 			}
-			this.lbl_CurrentLoadage.text = Utility.SetComma(num);
+			this.lbl_CurrentLoadage.text = Utility.SetComma(iOreTotalCount);
 		}
 		this._oreList[index - 1].lbl_OreCount.text = "x " + Utility.SetComma(OreManager.m_iCurrentOre[index]);
 		// Row value is count times unit price in int arithmetic, so a large product wraps before
@@ -121,13 +121,13 @@ public class UIMineManager : MonoBehaviour
 	/// </summary>
 	public void UpdateMineList()
 	{
-		int num = 0;
+		int iOreTotalCount = 0;
 		for (int i = 0; i < UIMineManager.iOreCount.Length; i++)
 		{
 			UIMineManager.iOreCount[i] = OreManager.m_iCurrentOre[i + 1];
-			num += UIMineManager.iOreCount[i];
+			iOreTotalCount += UIMineManager.iOreCount[i];
 		}
-		this.lbl_CurrentLoadage.text = Utility.SetComma(num);
+		this.lbl_CurrentLoadage.text = Utility.SetComma(iOreTotalCount);
 		for (int j = 0; j < Global.CURRENT_MAX_ORE; j++)
 		{
 			this._oreList[j].lbl_OreCount.text = "x " + Utility.SetComma(OreManager.m_iCurrentOre[j + 1]);
@@ -141,7 +141,7 @@ public class UIMineManager : MonoBehaviour
 	/// </summary>
 	public void InitMineList()
 	{
-		int num = 0;
+		int iOreTotalCount = 0;
 		for (int i = 0; i < UIMineManager.m_iOreAutoSellState.Length; i++)
 		{
 			// Each slot is a separate encrypted preferences read, 42 reads per enable.
@@ -151,10 +151,10 @@ public class UIMineManager : MonoBehaviour
 		for (int j = 0; j < UIMineManager.iOreCount.Length; j++)
 		{
 			UIMineManager.iOreCount[j] = OreManager.m_iCurrentOre[j + 1];
-			num += UIMineManager.iOreCount[j];
+			iOreTotalCount += UIMineManager.iOreCount[j];
 		}
 		this.lbl_MaxLoadage.text = Utility.SetComma(UIMineManager.GetMaxLoageValue(UIMineManager.m_iLoadAgeLevel));
-		this.lbl_CurrentLoadage.text = Utility.SetComma(num);
+		this.lbl_CurrentLoadage.text = Utility.SetComma(iOreTotalCount);
 		// Next capacity is computed from level+1, matching the level the upgrade price buys.
 		this.lbl_NextLoadage.text = Cs_Localization_UITEXT.GetGameText(14) + " : " + Utility.SetComma(UIMineManager.GetMaxLoageValue(UIMineManager.m_iLoadAgeLevel + 1));
 		this.lbl_UpgradeGold.text = Utility.SetComma(UIMineManager.GetLoageUpgradePrice());

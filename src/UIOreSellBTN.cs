@@ -21,21 +21,21 @@ public class UIOreSellBTN : MonoBehaviour
 	/// </summary>
 	private void SetSell()
 	{
-		long num = 0L;
+		long lGold = 0L;
 		if (this._oreList == null)
 		{
 			for (int i = 0; i < this._mineManager.iCollectIndex; i++)
 			{
 				if (UIMineManager.m_iOreLockState[i + 1] <= 0)
 				{
-					int num2 = OreManager.m_iCurrentOre[i + 1];
-					if (num2 > 0)
+					int iOreCount = OreManager.m_iCurrentOre[i + 1];
+					if (iOreCount > 0)
 					{
 						// The product is computed in int before widening to long, so it can wrap
 						// before the cast.
-						num = (long)(num2 * OreManager.l_OreSellPrice[i]);
-						// Each ore type is credited separately; num is overwritten, not summed.
-						this._game.SetGold(num);
+						lGold = (long)(iOreCount * OreManager.l_OreSellPrice[i]);
+						// Each ore type is credited separately; lGold is overwritten, not summed.
+						this._game.SetGold(lGold);
 						OreManager.SetOre(i + 1, 0);
 						this._uiMineManager.UpdateOneMineList(i + 1, true);
 					}
@@ -53,8 +53,8 @@ public class UIOreSellBTN : MonoBehaviour
 				return;
 			}
 			Sound_Effect_Third.Instance.SOUNDPLAY_EFFECT("deduct_mileage");
-			num = (long)(OreManager.m_iCurrentOre[this._oreList.iOreIndx] * OreManager.l_OreSellPrice[this._oreList.iOreIndx - 1]);
-			this._game.SetGold(num);
+			lGold = (long)(OreManager.m_iCurrentOre[this._oreList.iOreIndx] * OreManager.l_OreSellPrice[this._oreList.iOreIndx - 1]);
+			this._game.SetGold(lGold);
 			OreManager.SetOre(this._oreList.iOreIndx, 0);
 			this._uiMineManager.UpdateOneMineList(this._oreList.iOreIndx, true);
 			this._mineManager.UpdateMineGauge();

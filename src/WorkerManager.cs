@@ -355,27 +355,27 @@ public class WorkerManager : MonoBehaviour
 
 	public void	SetWorkerList()
 	{
-		int a = m_iWorkerCount;
+		int iCount = m_iWorkerCount;
 
 
 
 		// iWorkerBuyPrice has 15 entries, so the count itself indexes the next worker's price.
 		// Once there are 15 workers there is no next price to show.
-		if(a >= 15)
+		if(iCount >= 15)
 		{
 			lbl_WorkerBuyPrice.text		= "MAX";
 		}
 		else
 		{
-			lbl_WorkerBuyPrice.text		= Utility.SetComma(iWorkerBuyPrice[a]);
+			lbl_WorkerBuyPrice.text		= Utility.SetComma(iWorkerBuyPrice[iCount]);
 		}
 
 		// Shows the cap as 7 + 2 × mine floor level. For example, floor 3 shows "(n/13)".
-		lbl_WorkerCount.text		= "(" + a + "/" + (7 + UIMineManager.m_iMineFloorLevel * 2) + ")";
+		lbl_WorkerCount.text		= "(" + iCount + "/" + (7 + UIMineManager.m_iMineFloorLevel * 2) + ")";
 
 
 
-		for(int i = 0; i < a; i++)
+		for(int i = 0; i < iCount; i++)
 		{
 			_WorkerList[i].gameObject.SetActive(true);
 			_WorkerList[i].SetUpgradeInfo(GetWorkerRealLevel(i + 1));
