@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Music channel, a singleton in GlobalToast's style: loops the named clip on its own AudioSource.
+/// Music channel singleton: loops the named clip on its own AudioSource.
 /// Switched off it stops; switched on it resumes the last clip asked for.
 /// </summary>
 public class BGM_Sound : Singleton<BGM_Sound>

@@ -15,8 +15,8 @@ public class ContentsOpenToast : MonoBehaviour {
 		
 		switch(_index)
 		{
-            // Index 1 shows the treasure chest unlock and 2 the instrument; any other value shows
-            // the toast with unchanged icon and text.
+            // Index 1 shows the boss dungeon unlock (text 203) and 2 the artifact unlock (text
+            // 204); any other value shows the toast with unchanged icon and text.
             case 1:
                 //보물상자
                 sprite_Icon.spriteName = "menu_03";

@@ -243,8 +243,8 @@ public class Cs_Localization_UITEXT : MonoBehaviour {
 				strTempStringValue = "※ 30분동안 채집량 2배";
 				break;
 			case 49:
-				// The doubled semicolons here and in 205–217 are empty statements and change
-				// nothing.
+				// The doubled semicolons here, in 50–55 and in the English 49 are empty statements
+				// and change nothing.
 				strTempStringValue = "전체 채집속도 증가";;
 				break;
 			case 50:
@@ -853,7 +853,8 @@ public class Cs_Localization_UITEXT : MonoBehaviour {
 				break;
 			case 244:
 				// The thresholds 5 miners and floor 4 are written into these texts. The unlock
-				// checks are not shown, so the numbers must be kept in step with them by hand.
+				// checks (Global.BOSS_OPEN_LIMIT, Global.ARTIFACT_OPEN_LIMIT) do not read them, so the
+				// numbers must be kept in step with them by hand.
 				strTempStringValue = "광부 5마리 고용 후 오픈";
 				break;
 			case 245:

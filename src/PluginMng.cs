@@ -3,8 +3,8 @@ using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
 
 /// <summary>
-/// Store and rewarded-video singleton in GlobalToast's style. S_Product_Name is in
-/// SystemPopupConfirm's order: crystals 1..6, packages 01, 02, 11, 12, 13, no-ads.
+/// Store and rewarded-video singleton. S_Product_Name is in SystemPopupConfirm's order: crystals
+/// 1..6, packages 01, 02, 11, 12, 13, no-ads.
 /// </summary>
 public class PluginMng : Singleton<PluginMng>, IStoreListener
 {
@@ -54,9 +54,9 @@ public class PluginMng : Singleton<PluginMng>, IStoreListener
     }
 
     /// <summary>
-    /// Grants a paid product. Gold 1,000,000 and 100 evolution stones are chosen amounts (texts
-    /// 42, 44, 330, 331 name no number); packages 11..13 are the 30-minute buffs of texts 45..52,
-    /// in order, 13 carrying the last two.
+    /// Grants a paid product. Package 01 gives 1,000,000 gold and package 02 gives 100 evolution
+    /// stones; packages 11..13 are the 30-minute buffs of texts 45..52, in order, 13 carrying the
+    /// last two.
     /// </summary>
     public PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs args)
     {

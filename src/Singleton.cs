@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// GlobalToast's singleton, shared by the sound players and PluginMng: the first instance survives
+/// Singleton base, shared by the sound players and PluginMng: the first instance survives
 /// scene loads, a later one loses only this component, and Instance finds one in the scene or makes
 /// one on demand.
 /// </summary>
