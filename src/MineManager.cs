@@ -179,9 +179,9 @@ public class MineManager : MonoBehaviour {
 
 			// The ore index stops at 20. After that, each depletion restarts the amount for ore
 			// 20.
-			if (iCollectIndex >= 20) {
-				iCollectIndex = 20;
-				CUR_ORE_INDEX = 20;
+			if (iCollectIndex >= Global.CURRENT_MAX_ORE) {
+				iCollectIndex = Global.CURRENT_MAX_ORE;
+				CUR_ORE_INDEX = Global.CURRENT_MAX_ORE;
 			}
 
 			// 광석 캐기 미션 활성화
